@@ -220,17 +220,13 @@ namespace tracknplan
     public string _previousNodeName;
     public string _previousAttachmentName;
     public bool _nameTextBoxEntered;
-    public System.Collections.ArrayList _responsibles;
-    public System.Collections.ArrayList _enterprises;
 
     /// <summary>
     /// This static value is shared by every instance.
     /// </summary>
-    public static String _TracknplanXMLValue;
+    public static String _TracknplanXMLValue = "#TracknplanXMLValue";
     public TreeNode _selectedNode;
     public String _selectedNodeStr;
-    public System.Collections.ArrayList _selectedNodes;
-    public System.Collections.ArrayList _selectedNodesStr;
 
     /// <summary>
     /// Being static, these suspend flags are shared by every instance of the form, unlike the
@@ -389,15 +385,8 @@ namespace tracknplan
     /// <summary>
     /// Static, so every instance shares the same report directory.
     /// </summary>
-    public static string _tmpDirReport;
-    public Report _report;
-    /// <summary>
-    /// The Hashtable allows one entry per key, so an element can be listed only once; adding a
-    /// duplicate key throws.
-    /// </summary>
-    public System.Collections.Hashtable _eltsListedInProject;
+    public static string _tmpDirReport = "#report";
     #endregion
-    private System.ComponentModel.IContainer components;
     private MenuStrip menuStrip1;
     private SplitContainer splitContainer1;
     private TabControl tabControl1;
@@ -671,6 +660,6 @@ namespace tracknplan
     /// The \cfN indexes used in the generated RTF must fall within this table.
     /// </summary>
     public System.Collections.ArrayList _colorTableGlobal;
-    private static string _rtfLink;
+    private static string _rtfLink = "{\\field{\\*\\fldinst{HYPERLINK \"Link\"}}{\\fldrslt{\\ul LinkLnkName\\ulnone}}}";
   }
 }

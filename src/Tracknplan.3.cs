@@ -262,7 +262,7 @@ namespace tracknplan
 
 			// The entry name is the path relative to _saveDir, so the archive keeps the nested
 			// folder layout.
-			string completeFileName = file.FullName.Replace (_saveDir.Replace ("\\\\", "\\") + @"\", "");
+			string completeFileName = file.FullName.Replace (new DirectoryInfo (_saveDir).FullName + Path.DirectorySeparatorChar, "");
 			ZipEntry entry = new ZipEntry (completeFileName);
 			entry.DateTime = DateTime.Now;
 
@@ -416,7 +416,7 @@ namespace tracknplan
 				saveFilename = addExtension2SaveFilename (out zipit, saveFilename);
 
 				_inputFilename = saveFilename;
-				FileMenuTextBox.Text = saveFilename.Substring (saveFilename.LastIndexOf ('\\') + 1);
+				FileMenuTextBox.Text = saveFilename.Substring (saveFilename.LastIndexOfAny (new char[] { '\\', '/' }) + 1);
 				// Assumes a four-character extension, which addExtension2SaveFilename guarantees
 				// with ".xml" or ".zip".
 				_inputXmlFilename = _inputFilename.Substring (0, _inputFilename.Length - 4) + ".xml";

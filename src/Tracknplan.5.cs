@@ -12,9 +12,7 @@ using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 using ICSharpCode.SharpZipLib.Zip;
-using tracknplan.language;
 using tracknplan.Properties;
-using tracknplan.util;
 
 namespace tracknplan
 {
@@ -173,7 +171,7 @@ namespace tracknplan
 				bool canceled = !saveBeforeClose();
 				if(canceled)
 					return;
-				FileMenuTextBox.Text = openFileDialogZipXml.FileName.Substring(openFileDialogZipXml.FileName.LastIndexOf("\\")+1);
+				FileMenuTextBox.Text = openFileDialogZipXml.FileName.Substring(openFileDialogZipXml.FileName.LastIndexOfAny(new char[] { '\\', '/' })+1);
 				// The worker thread touches form controls, so the cross-thread check is switched
 				// off before it starts.
 				Control.CheckForIllegalCrossThreadCalls = false;
@@ -761,7 +759,7 @@ namespace tracknplan
 				cm = new CursorManager(this, Cursors.WaitCursor);
 				inputFilename = openFileDialogZipXml.FileName;
 				string extension = inputFilename.Substring(inputFilename.LastIndexOf('.')+1);
-				int indexLastSlash = inputFilename.LastIndexOf('\\')+1;
+				int indexLastSlash = inputFilename.LastIndexOfAny(new char[] { '\\', '/' })+1;
 				// This is the folder of the chosen file, without its trailing backslash.
 				string defaultSaveDir = inputFilename.Substring(0, indexLastSlash-1);
 				if(extension!=null && extension.ToLower().Equals("zip")){

@@ -173,7 +173,7 @@ namespace tracknplan
 		            }
 		        }
 		        string sPathWorkspace = sPath.Substring(0, iPath) + ".xml";
-		        int ipath = sPathWorkspace.LastIndexOf('\\');
+		        int ipath = sPathWorkspace.LastIndexOfAny(new char[] { '\\', '/' });
 		        sPathWorkspace = sPathWorkspace.Substring(ipath + 1);
 		        string destPath = _saveDir + "\\" + sPathWorkspace;
 		        bool sameAsRoot = false;
@@ -240,7 +240,7 @@ namespace tracknplan
 		            this.reportProgress(tracknplan.Properties.Settings.Default.StatusZippingEnd);
 		        }
 		        else {
-		            int lastSepPath = sPath.LastIndexOf("\\");
+		            int lastSepPath = sPath.LastIndexOfAny(new char[] { '\\', '/' });
 		            string monRepertoireSauvegarde = null;
 		            if (lastSepPath >= 0) {
 		                monRepertoireSauvegarde = sPath.Substring(0, lastSepPath);
@@ -442,6 +442,7 @@ namespace tracknplan
 		public TreeNode generateTree(){
 		    // Clone a copy of the selected branch so pruning never touches the displayed tree.
 		    TreeNode t = (TreeNode)_selectedOp.Clone();
+		    copyTags(t);
 		    TreeView tout = new TreeView();
 		    tout.Nodes.Add(t);
 		    int scopy;
@@ -458,6 +459,7 @@ namespace tracknplan
 		    for(TreeNode n = _selectedOp; (n.Parent != null); n = n.Parent){
 		        TreeNode tnew = (TreeNode)n.Parent.Clone();
 		        tnew.Nodes.Clear();
+		        copyTags(tnew);
 		        tnew.Nodes.Add(t);
 		        t = tnew;
 		    }
@@ -471,7 +473,7 @@ namespace tracknplan
 		    mo = mi;
 		    if(mi == 0) return false;
 		    bool found = false;
-		    if(this.isFatherOfType1(node)){
+		    if(isFatherOfType1(node)){
 		        bool childfound = false;
 		        // Children are walked backwards so removing one does not shift the indices still
 		        // to visit.

@@ -41,6 +41,8 @@ namespace tracknplan
 
         private void rtfHyperlinkButton_Click(object sender, EventArgs e)
         {
+            richTextBox1.Rtf = replaceLinksInRTF(richTextBox1.Rtf);
+            richTextBox1_TextChanged(null, null);
         }
 
         private void richTextBox1_LinkClicked(object sender, LinkClickedEventArgs e)
@@ -260,7 +262,7 @@ namespace tracknplan
                 {
                     // Only the part after the last backslash is shown, and with no backslash
                     // LastIndexOf gives -1, so the whole name is kept.
-                    this.FileMenuTextBox.Text = openFileDialogZipXml.FileName.Substring(openFileDialogZipXml.FileName.LastIndexOf("\\") + 1);
+                    this.FileMenuTextBox.Text = openFileDialogZipXml.FileName.Substring(openFileDialogZipXml.FileName.LastIndexOfAny(new char[] { '\\', '/' }) + 1);
                     Control.CheckForIllegalCrossThreadCalls = false;
 
                     if (!_disableThreads)
@@ -341,17 +343,6 @@ namespace tracknplan
             updateButtons();
             // This runs after the imported nodes are attached, so the aggregation covers them.
             aggregate(_selectedOp, true, true, true);
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            // Managed components are disposed only on an explicit Dispose, not from the finalizer
-            // path.
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
         }
     }
 }

@@ -57,6 +57,10 @@ namespace tracknplan
 		/// </summary>
 		public float _zipCompressFactor = 2.0f;
 		public Report _report = new Report();
+		/// <summary>
+		/// The Hashtable allows one entry per key, so an element can be listed only once; adding a
+		/// duplicate key throws.
+		/// </summary>
 		public Hashtable _eltsListedInProject = new Hashtable();
 		public int _previousSelectedItemInProjectCheckedBox = -1;
 		public int _stateProjectPrevIndex = -1;
@@ -269,6 +273,8 @@ namespace tracknplan
 				.Items
 				.Add(tracknplan.Properties.Settings.Default.NotApplicable);
 			
+			_limitDates = new string[comboBoxStateProject.Items.Count];
+			comboBoxStateProject.Items.CopyTo(_limitDates, 0);
 			comboBoxStateProject.SelectedIndex = 0;
 			
 			// This must run after _tmpDir is set, otherwise it would clear the working directory
@@ -596,7 +602,7 @@ namespace tracknplan
 						string filename = files[i];
 						
 						string shortName = filename;
-						int j = filename.LastIndexOf('\\');
+						int j = filename.LastIndexOfAny(new char[] { '\\', '/' });
 						if (j >= 0)
 						{
 							shortName = filename.Substring(j + 1);
@@ -707,7 +713,7 @@ namespace tracknplan
 				string name = attachmentListView.Items[items[i]].Text;
 				if (_selectedOp != null)
 				{
-					FileInfo f = new FileInfo(getDir(_selectedOp) + "\\" + name);
+					FileInfo f = new FileInfo(getDir(_selectedOp) + "\\" + _selectedOp.Text + "\\" + name);
 					if ((f != null) && f.Exists)
 					{
 						f.Delete();
@@ -859,9 +865,6 @@ namespace tracknplan
 			inheritAttribute(n, _CreditCode, father, node);
 			inheritAttribute(n, _Enterprise, father, node);
 
-			// sync
-			data2node(n);
-
 			// on définit la place du noeud dans l'arbre ...
 			if (node != null)
 			{
@@ -878,6 +881,9 @@ namespace tracknplan
 			{
 				treeView1.Nodes.Add(n);
 			}
+
+			// sync
+			data2node(n);
 
 			// ... pour enfin le sélectionner
 			treeView1.SelectedNode = n;
@@ -1045,9 +1051,9 @@ namespace tracknplan
 		private static bool isInsideDirectory(string baseDir, string path)
 		{
 			string basePath = Path.GetFullPath(baseDir + "\\");
-			if (!basePath.EndsWith("\\"))
+			if (!basePath.EndsWith(Path.DirectorySeparatorChar.ToString()))
 			{
-				basePath += "\\";
+				basePath += Path.DirectorySeparatorChar;
 			}
 			string fullPath = Path.GetFullPath(path);
 			return fullPath.StartsWith(basePath, StringComparison.OrdinalIgnoreCase);

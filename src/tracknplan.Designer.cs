@@ -2057,7 +2057,7 @@ namespace tracknplan {
             // labelCurrent
             // 
             resources.ApplyResources(this.labelCurrent, "labelCurrent");
-            this.labelCurrent.DataBindings.Add(new System.Windows.Forms.Binding("Text", global::tracknplan.Properties.Settings.Default, "marketCurrent", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.labelCurrent.DataBindings.Add(new System.Windows.Forms.Binding("Text", global::tracknplan.Properties.Settings.Default, "MarketCurrent", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.labelCurrent.Name = "labelCurrent";
             this.labelCurrent.Text = global::tracknplan.Properties.Settings.Default.MarketCurrent;
             // 
@@ -2079,7 +2079,7 @@ namespace tracknplan {
             // labelMini
             // 
             resources.ApplyResources(this.labelMini, "labelMini");
-            this.labelMini.DataBindings.Add(new System.Windows.Forms.Binding("Text", global::tracknplan.Properties.Settings.Default, "marketMini", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.labelMini.DataBindings.Add(new System.Windows.Forms.Binding("Text", global::tracknplan.Properties.Settings.Default, "MarketMini", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.labelMini.Name = "labelMini";
             this.labelMini.Text = global::tracknplan.Properties.Settings.Default.MarketMini;
             // 
@@ -2101,7 +2101,7 @@ namespace tracknplan {
             // labelMaxi
             // 
             resources.ApplyResources(this.labelMaxi, "labelMaxi");
-            this.labelMaxi.DataBindings.Add(new System.Windows.Forms.Binding("Text", global::tracknplan.Properties.Settings.Default, "marketMaxi", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.labelMaxi.DataBindings.Add(new System.Windows.Forms.Binding("Text", global::tracknplan.Properties.Settings.Default, "MarketMaxi", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.labelMaxi.Name = "labelMaxi";
             this.labelMaxi.Text = global::tracknplan.Properties.Settings.Default.MarketMaxi;
             // 

@@ -1,0 +1,25 @@
+using System;
+using System.Windows.Forms;
+using Xunit;
+
+namespace tracknplan.tests
+{
+    public class StartTests
+    {
+        [Fact]
+        public void TheWindowIsBuiltWithItsListsAndItsConsole()
+        {
+            Tracknplan form = Harness.NewForm();
+            ComboBox states = Harness.Get<ComboBox>(form, "comboBoxState");
+            ComboBox priorities = Harness.Get<ComboBox>(form, "comboBoxPriority");
+            Assert.Equal(10, states.Items.Count);
+            Assert.Equal(Properties.Settings.Default.StateWaiting, states.Items[0]);
+            Assert.Equal(Properties.Settings.Default.NotApplicable, states.Items[9]);
+            Assert.Equal(4, priorities.Items.Count);
+            Assert.Equal(23, Harness.Get<ImageList>(form, "imageList1").Images.Count);
+
+            Console.WriteLine("hello console");
+            Assert.Contains("hello console", Harness.Get<RichTextBox>(form, "consoleTextBox").Text);
+        }
+    }
+}
