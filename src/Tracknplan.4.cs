@@ -447,85 +447,89 @@ namespace tracknplan
                     // added to its attribute table.
                     if (nodeCheckOk)
                     {
-                        // update aggregated values of the parent node
-                        //
-                        if (info._attributes.ContainsKey(_Max))
+                        // update aggregated values of the parent node; a childless element
+                        // keeps its own
+                        if (node.Nodes.Count > 0)
                         {
-                            info._attributes[_Max] = "" + max;
-                        }
-                        if (info._attributes.ContainsKey(_Engaged))
-                        {
-                            info._attributes[_Engaged] = "" + engaged;
-                        }
-                        if (info._attributes.ContainsKey(_Amount))
-                        {
-                            info._attributes[_Amount] = "" + amount;
-                        }
-                        if (info._attributes.ContainsKey(_MarketCurrent))
-                        {
-                            info._attributes[_MarketCurrent] = "" + mCurrent;
-                        }
-                        if (info._attributes.ContainsKey(_MarketMini))
-                        {
-                            info._attributes[_MarketMini] = "" + mMini;
-                        }
-                        if (info._attributes.ContainsKey(_MarketMaxi))
-                        {
-                            info._attributes[_MarketMaxi] = "" + mMaxi;
-                        }
-                        if (!limit.Equals(_dateNull))
-                        {
-                            if (info._attributes.ContainsKey(_Limit))
+                            //
+                            if (info._attributes.ContainsKey(_Max))
                             {
-                                // Aggregated dates are stored as tick counts, not as display text.
-                                // A parent with no dated child gets an empty value.
-                                info._attributes[_Limit] = "" + limit.Ticks;
+                                info._attributes[_Max] = "" + max;
                             }
-                        }
-                        else
-                        {
-                            if (info._attributes.ContainsKey(_Limit))
+                            if (info._attributes.ContainsKey(_Engaged))
                             {
-                                info._attributes[_Limit] = "";
+                                info._attributes[_Engaged] = "" + engaged;
                             }
-                        }
-                        if (!step.Equals(_dateNull))
-                        {
-                            if (info._attributes.ContainsKey(_NextStep))
+                            if (info._attributes.ContainsKey(_Amount))
                             {
-                                info._attributes[_NextStep] = "" + step.Ticks;
+                                info._attributes[_Amount] = "" + amount;
                             }
-                        }
-                        else
-                        {
-                            if (info._attributes.ContainsKey(_NextStep))
+                            if (info._attributes.ContainsKey(_MarketCurrent))
                             {
-                                info._attributes[_NextStep] = "";
+                                info._attributes[_MarketCurrent] = "" + mCurrent;
                             }
-                        }
-                        if (info._attributes.ContainsKey(_Priority))
-                        {
-                            info._attributes[_Priority] = "" +
-                                comboBoxPriority.Items[priorityIdx];
-                        }
-                        if (info._attributes.ContainsKey(_CreditCode))
-                        {
-                            info._attributes[_CreditCode] = "" + creditCode;
-                        }
-                        if (info._attributes.ContainsKey(_State))
-                        {
-                            int tmpIdx = stateIdx;
-                            // The start value means no child was read, so the NotApplicable entry
-                            // is used instead.
-                            if (tmpIdx > comboBoxState.Items.Count)
+                            if (info._attributes.ContainsKey(_MarketMini))
                             {
-                                tmpIdx = comboBoxState.Items.IndexOf(Properties.Settings.Default.NotApplicable);
+                                info._attributes[_MarketMini] = "" + mMini;
                             }
+                            if (info._attributes.ContainsKey(_MarketMaxi))
+                            {
+                                info._attributes[_MarketMaxi] = "" + mMaxi;
+                            }
+                            if (!limit.Equals(_dateNull))
+                            {
+                                if (info._attributes.ContainsKey(_Limit))
+                                {
+                                    // Aggregated dates are stored as tick counts, not as display text.
+                                    // A parent with no dated child gets an empty value.
+                                    info._attributes[_Limit] = "" + limit.Ticks;
+                                }
+                            }
+                            else
+                            {
+                                if (info._attributes.ContainsKey(_Limit))
+                                {
+                                    info._attributes[_Limit] = "";
+                                }
+                            }
+                            if (!step.Equals(_dateNull))
+                            {
+                                if (info._attributes.ContainsKey(_NextStep))
+                                {
+                                    info._attributes[_NextStep] = "" + step.Ticks;
+                                }
+                            }
+                            else
+                            {
+                                if (info._attributes.ContainsKey(_NextStep))
+                                {
+                                    info._attributes[_NextStep] = "";
+                                }
+                            }
+                            if (info._attributes.ContainsKey(_Priority))
+                            {
+                                info._attributes[_Priority] = "" +
+                                    comboBoxPriority.Items[priorityIdx];
+                            }
+                            if (info._attributes.ContainsKey(_CreditCode))
+                            {
+                                info._attributes[_CreditCode] = "" + creditCode;
+                            }
+                            if (info._attributes.ContainsKey(_State))
+                            {
+                                int tmpIdx = stateIdx;
+                                // The start value means no child was read, so the NotApplicable entry
+                                // is used instead.
+                                if (tmpIdx > comboBoxState.Items.Count)
+                                {
+                                    tmpIdx = comboBoxState.Items.IndexOf(Properties.Settings.Default.NotApplicable);
+                                }
                             
-                            info._attributes[_State] = "" +
-                                ((stateIdx >= 0) && (comboBoxState.Items.Count > 0)
-                                    ? comboBoxState.Items[tmpIdx]
-                                    : Properties.Settings.Default.NotApplicable);
+                                info._attributes[_State] = "" +
+                                    ((stateIdx >= 0) && (comboBoxState.Items.Count > 0)
+                                        ? comboBoxState.Items[tmpIdx]
+                                        : Properties.Settings.Default.NotApplicable);
+                            }
                         }
                         
                         if (aggregateRtf ||

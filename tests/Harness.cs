@@ -17,7 +17,7 @@ namespace tracknplan.tests
         {
             Tracknplan._disableThreads = true;
             Tracknplan form = new Tracknplan();
-            form.CreateControl();
+            form.Show();
             return form;
         }
 
@@ -81,7 +81,13 @@ namespace tracknplan.tests
     State=""Waiting""
     Priority=""Normal""
     Responsible=""Alice""
-    Max=""0"">
+    Limit=""""
+    NextStep=""""
+    CreditCode=""""
+    Amount=""0""
+    Engaged=""0""
+    Max=""0""
+    MarketCurrent=""0"">
     <Op1
         Name=""Op1""
         Type=""Operation""
