@@ -336,7 +336,7 @@ namespace tracknplan
     /// </summary>
     private static string _rtfTitre2 = _rtfNewline + "\\ul\\par Titre de la Tache\\ul0 : ";
     private static string _rtfTitre3 = _rtfNewline + "\\ul\\par Programme\\ul0 : ";
-    private static string _rtfTitre4 = "\\ul\\\\par Nom du Ropeur :\\ul0 ";
+    private static string _rtfTitre4 = "\\ul\\par Nom du Ropeur :\\ul0 ";
     /// <summary>
     /// The \cfN codes in these state strings are indexes into the RTF colour table written with the
     /// document. Indexes as high as 124 and 125 need a table with at least 126 entries, or the

@@ -1,0 +1,76 @@
+using System;
+using System.Collections;
+using System.IO;
+using System.Windows.Forms;
+using Xunit;
+
+namespace tracknplan.tests
+{
+    public class SaveTests
+    {
+        private static Tracknplan openSample(out string dir)
+        {
+            dir = Harness.NewDir();
+            string file = Path.Combine(dir, "project.xml");
+            File.WriteAllText(file, Harness.Project);
+            Directory.CreateDirectory(Path.Combine(dir, "Org", "Op1"));
+            File.WriteAllText(Path.Combine(dir, "Org", "Op1", "note.txt"), "attached");
+            Tracknplan form = Harness.NewForm();
+            Harness.Open(form, file);
+            return form;
+        }
+
+        private static void saveAs(Tracknplan form, string target)
+        {
+            form._inputFilename = target;
+            form.save(true, false);
+        }
+
+        private static void assertSample(Tracknplan form)
+        {
+            TreeView tree = Harness.Get<TreeView>(form, "treeView1");
+            Assert.Single(tree.Nodes);
+            TreeNode org = tree.Nodes[0];
+            Assert.Equal(2, org.Nodes.Count);
+            Tracknplan.AdditionalInfo op1 = Harness.Info(org.Nodes[0]);
+            Assert.Equal("Bob", op1._attributes[Tracknplan._Responsible]);
+            Assert.Equal("634000000000000000", op1._attributes[Tracknplan._Limit]);
+            Assert.Equal("some text of Op1", op1._attributes[Tracknplan._TracknplanXMLValue]);
+            Assert.Equal(new object[] { "note.txt" }, ((ArrayList)op1._attributes[Tracknplan._Attachments]).ToArray());
+            Assert.Equal("150", Harness.Info(org)._attributes[Tracknplan._Max]);
+        }
+
+        [Fact]
+        public void AProjectSavedAsZipOpensAgainWithItsElementsAndFiles()
+        {
+            string dir;
+            Tracknplan form = openSample(out dir);
+            string zip = Path.Combine(Harness.NewDir(), "saved.zip");
+            saveAs(form, zip);
+            Assert.False(form._changed);
+            Assert.True(File.Exists(zip));
+
+            Assert.True(form.saveBeforeClose());
+            Assert.Empty(Harness.Get<TreeView>(form, "treeView1").Nodes);
+            Harness.Open(form, zip);
+            assertSample(form);
+            Assert.Equal("attached", File.ReadAllText(form._saveDir + "\\Org\\Op1\\note.txt"));
+            Assert.True(File.Exists(form._saveDir + "\\Org.rtf"));
+        }
+
+        [Fact]
+        public void AProjectSavedAsXmlInAnotherFolderOpensAgain()
+        {
+            string dir;
+            Tracknplan form = openSample(out dir);
+            string target = Path.Combine(Harness.NewDir(), "copy.xml");
+            saveAs(form, target);
+            Assert.True(File.Exists(target));
+            Assert.True(File.Exists(Path.Combine(Path.GetDirectoryName(target), "Org", "Op1", "note.txt")));
+
+            Tracknplan other = Harness.NewForm();
+            Harness.Open(other, target);
+            assertSample(other);
+        }
+    }
+}
