@@ -660,6 +660,6 @@ namespace tracknplan
     /// The \cfN indexes used in the generated RTF must fall within this table.
     /// </summary>
     public System.Collections.ArrayList _colorTableGlobal;
-    private static string _rtfLink = "{\\field{\\*\\fldinst{HYPERLINK \"Link\"}}{\\fldrslt{\\ul LinkLnkName\\ulnone}}}";
+    private static string _rtfLink = "{\\ul LinkLnkName}";
   }
 }
