@@ -1,0 +1,90 @@
+using System;
+using System.Collections;
+using System.IO;
+using System.Windows.Forms;
+using Xunit;
+
+namespace tracknplan.tests
+{
+    public class AttachmentTests
+    {
+        private static Tracknplan openOp2(out TreeNode op2)
+        {
+            string dir = Harness.NewDir();
+            string file = Path.Combine(dir, "project.xml");
+            File.WriteAllText(file, Harness.Project);
+            Tracknplan form = Harness.NewForm();
+            Harness.Open(form, file);
+            op2 = Harness.Get<TreeView>(form, "treeView1").Nodes[0].Nodes[1];
+            Harness.Get<TreeView>(form, "treeView1").SelectedNode = op2;
+            return form;
+        }
+
+        private static string opened()
+        {
+            string log = Environment.GetEnvironmentVariable("TRACKNPLAN_OPENED") ?? "/tmp/tracknplan-opened.txt";
+            for (int i = 0; i < 50 && !File.Exists(log); i++)
+            {
+                System.Threading.Thread.Sleep(100);
+            }
+            System.Threading.Thread.Sleep(300);
+            return File.ReadAllText(log);
+        }
+
+        [Fact]
+        public void AttachedFilesAreCopiedListedDeletedAndRenamed()
+        {
+            TreeNode op2;
+            Tracknplan form = openOp2(out op2);
+            string source = Path.Combine(Harness.NewDir(), "spec.txt");
+            File.WriteAllText(source, "spec");
+            Harness.Call(form, "associateFile", (object)new string[] { source });
+            string copy = form.getDir(op2) + "\\Op2\\spec.txt";
+            Assert.True(File.Exists(copy));
+            ArrayList recorded = (ArrayList)Harness.Info(op2)._attributes[Tracknplan._Attachments];
+            Assert.Equal(new object[] { "spec.txt" }, recorded.ToArray());
+            ListView list = Harness.Get<ListView>(form, "attachmentListView");
+            Assert.Equal("spec.txt", list.Items[0].Text);
+
+            list.Items[0].Selected = true;
+            Harness.Call(form, "listView1_BeforeLabelEdit", null, new LabelEditEventArgs(0));
+            Harness.Call(form, "listView1_AfterLabelEdit", null, new LabelEditEventArgs(0, "renamed.txt"));
+            Assert.True(File.Exists(form.getDir(op2) + "\\Op2\\renamed.txt"));
+            Assert.Equal(new object[] { "renamed.txt" }, recorded.ToArray());
+
+            list.Items[0].Text = "renamed.txt";
+            list.Items[0].Selected = true;
+            Harness.Click(form, "deleteAttachmentButton_Click");
+            Assert.False(File.Exists(form.getDir(op2) + "\\Op2\\renamed.txt"));
+            Assert.Empty(recorded);
+            Assert.Empty(list.Items);
+        }
+
+        [Fact]
+        public void AttachmentsOpenTheirFolderOpensAndAMailCarriesThem()
+        {
+            string log = Environment.GetEnvironmentVariable("TRACKNPLAN_OPENED") ?? "/tmp/tracknplan-opened.txt";
+            File.Delete(log);
+            TreeNode op2;
+            Tracknplan form = openOp2(out op2);
+            string source = Path.Combine(Harness.NewDir(), "spec.txt");
+            File.WriteAllText(source, "spec");
+            Harness.Call(form, "associateFile", (object)new string[] { source });
+            ListView list = Harness.Get<ListView>(form, "attachmentListView");
+            list.Items[0].Selected = true;
+            Harness.Click(form, "listView1_ItemActivate");
+            Assert.Contains("xdg-open " + Path.GetFullPath(form.getDir(op2) + "\\Op2\\spec.txt"), opened());
+            Assert.Single(form._processes.Keys);
+
+            File.Delete(log);
+            Harness.Click(form, "exploreAttachmentsButton_Click");
+            Assert.Contains("xdg-open " + Path.GetFullPath(form.getDir(op2) + "\\Op2"), opened());
+
+            File.Delete(log);
+            Harness.Click(form, "sendMailToolStripMenuItem_Click");
+            string mail = opened();
+            Assert.Contains("--subject Op2", mail);
+            Assert.Contains("--attach " + Path.GetFullPath(form.getDir(op2) + "\\Op2\\spec.txt"), mail);
+        }
+    }
+}
