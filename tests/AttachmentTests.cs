@@ -10,12 +10,9 @@ namespace tracknplan.tests
     {
         private static Tracknplan openOp2(out TreeNode op2)
         {
-            string dir = Harness.NewDir();
-            string file = Path.Combine(dir, "project.xml");
-            File.WriteAllText(file, Harness.Project);
-            Tracknplan form = Harness.NewForm();
-            Harness.Open(form, file);
-            op2 = Harness.Get<TreeView>(form, "treeView1").Nodes[0].Nodes[1];
+            TreeNode org;
+            Tracknplan form = Harness.OpenSample(out org);
+            op2 = org.Nodes[1];
             Harness.Get<TreeView>(form, "treeView1").SelectedNode = op2;
             return form;
         }

@@ -7,22 +7,11 @@ namespace tracknplan.tests
 {
     public class EditTests
     {
-        private static Tracknplan open(out TreeNode org)
-        {
-            string dir = Harness.NewDir();
-            string file = Path.Combine(dir, "project.xml");
-            File.WriteAllText(file, Harness.Project);
-            Tracknplan form = Harness.NewForm();
-            Harness.Open(form, file);
-            org = Harness.Get<TreeView>(form, "treeView1").Nodes[0];
-            return form;
-        }
-
         [Fact]
         public void SelectingAnElementShowsItsDetails()
         {
             TreeNode org;
-            Tracknplan form = open(out org);
+            Tracknplan form = Harness.OpenSample(out org);
             Harness.Get<TreeView>(form, "treeView1").SelectedNode = org.Nodes[0];
             Assert.Same(org.Nodes[0], form._selectedOp);
             Assert.Equal("Op1", Harness.Get<TextBox>(form, "textBoxName").Text);
@@ -43,7 +32,7 @@ namespace tracknplan.tests
         public void EditedFieldsAreStoredAndTheParentConsolidated()
         {
             TreeNode org;
-            Tracknplan form = open(out org);
+            Tracknplan form = Harness.OpenSample(out org);
             Harness.Get<TreeView>(form, "treeView1").SelectedNode = org.Nodes[1];
             Harness.Get<TextBox>(form, "textBoxMax").Text = "70";
             Harness.Get<ComboBox>(form, "comboBoxState").SelectedItem = "Terminated";
@@ -62,7 +51,7 @@ namespace tracknplan.tests
         public void ANewResponsibleJoinsTheList()
         {
             TreeNode org;
-            Tracknplan form = open(out org);
+            Tracknplan form = Harness.OpenSample(out org);
             Harness.Get<TreeView>(form, "treeView1").SelectedNode = org.Nodes[1];
             ComboBox resp = Harness.Get<ComboBox>(form, "comboBoxResp");
             resp.Text = "Carol";
@@ -76,7 +65,7 @@ namespace tracknplan.tests
         public void RenamingAnElementRenamesItsNodeAndFiles()
         {
             TreeNode org;
-            Tracknplan form = open(out org);
+            Tracknplan form = Harness.OpenSample(out org);
             TreeNode op1 = org.Nodes[0];
             Harness.Get<TreeView>(form, "treeView1").SelectedNode = op1;
             Directory.CreateDirectory(form.getDir(op1) + "\\Op1");
@@ -94,7 +83,7 @@ namespace tracknplan.tests
         public void UncheckingDetailsHidesAndThenClearsThem()
         {
             TreeNode org;
-            Tracknplan form = open(out org);
+            Tracknplan form = Harness.OpenSample(out org);
             Harness.Get<TreeView>(form, "treeView1").SelectedNode = org.Nodes[1];
             CheckBox details = Harness.Get<CheckBox>(form, "checkBoxDetails");
             details.Checked = false;

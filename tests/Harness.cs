@@ -67,6 +67,20 @@ namespace tracknplan.tests
             Call(form, "backgroundWorkerOpen_RunWorkerCompleted", null, null);
         }
 
+        /// <summary>Opens the sample project from a new folder that also holds Op1's attachment.</summary>
+        public static Tracknplan OpenSample(out TreeNode org)
+        {
+            string dir = NewDir();
+            string file = Path.Combine(dir, "project.xml");
+            File.WriteAllText(file, Project);
+            Directory.CreateDirectory(Path.Combine(dir, "Org", "Op1"));
+            File.WriteAllText(Path.Combine(dir, "Org", "Op1", "note.txt"), "attached");
+            Tracknplan form = NewForm();
+            Open(form, file);
+            org = Get<TreeView>(form, "treeView1").Nodes[0];
+            return form;
+        }
+
         public static Tracknplan.AdditionalInfo Info(TreeNode node)
         {
             return (Tracknplan.AdditionalInfo)node.Tag;

@@ -7,22 +7,11 @@ namespace tracknplan.tests
 {
     public class NoteTests
     {
-        private static Tracknplan open(out TreeNode org)
-        {
-            string dir = Harness.NewDir();
-            string file = Path.Combine(dir, "project.xml");
-            File.WriteAllText(file, Harness.Project);
-            Tracknplan form = Harness.NewForm();
-            Harness.Open(form, file);
-            org = Harness.Get<TreeView>(form, "treeView1").Nodes[0];
-            return form;
-        }
-
         [Fact]
         public void BothNotesSurviveSaveAndReopen()
         {
             TreeNode org;
-            Tracknplan form = open(out org);
+            Tracknplan form = Harness.OpenSample(out org);
             Harness.Get<TreeView>(form, "treeView1").SelectedNode = org.Nodes[1];
             Harness.Get<TextBox>(form, "textBox1").Text = "plain note";
             RichTextBox rich = Harness.Get<RichTextBox>(form, "richTextBox1");
@@ -49,7 +38,7 @@ namespace tracknplan.tests
         public void AParentsNoteIsItsSheetAndIsNotEdited()
         {
             TreeNode org;
-            Tracknplan form = open(out org);
+            Tracknplan form = Harness.OpenSample(out org);
             RichTextBox rich = Harness.Get<RichTextBox>(form, "richTextBox1");
             Assert.True(rich.ReadOnly);
             Assert.Contains("Org", rich.Text);
@@ -62,7 +51,7 @@ namespace tracknplan.tests
         public void TheEditModesSwitchTheFormattingButtons()
         {
             TreeNode org;
-            Tracknplan form = open(out org);
+            Tracknplan form = Harness.OpenSample(out org);
             Harness.Click(form, "modeAPTButton_Click");
             Assert.True(form._editModeApt);
             Assert.False(Harness.Get<ToolStripButton>(form, "rtfBoldButton").Enabled);
@@ -75,7 +64,7 @@ namespace tracknplan.tests
         public void TheHyperlinkButtonTurnsAddressesIntoLinks()
         {
             TreeNode org;
-            Tracknplan form = open(out org);
+            Tracknplan form = Harness.OpenSample(out org);
             Harness.Get<TreeView>(form, "treeView1").SelectedNode = org.Nodes[1];
             RichTextBox rich = Harness.Get<RichTextBox>(form, "richTextBox1");
             string rtf = Tracknplan.replaceLinksInRTF("{\\rtf1 see http://example.org/a and mailto:x@example.org now}");
@@ -91,7 +80,7 @@ namespace tracknplan.tests
         public void SaveRtfWritesTheNote()
         {
             TreeNode org;
-            Tracknplan form = open(out org);
+            Tracknplan form = Harness.OpenSample(out org);
             Harness.Get<TreeView>(form, "treeView1").SelectedNode = org.Nodes[1];
             Harness.Get<RichTextBox>(form, "richTextBox1").Text = "to be saved";
             string file = Path.Combine(Harness.NewDir(), "note.rtf");

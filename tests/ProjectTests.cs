@@ -9,12 +9,7 @@ namespace tracknplan.tests
     {
         private static Tracknplan open(out TreeNode org, out CheckedListBox list)
         {
-            string dir = Harness.NewDir();
-            string file = Path.Combine(dir, "project.xml");
-            File.WriteAllText(file, Harness.Project);
-            Tracknplan form = Harness.NewForm();
-            Harness.Open(form, file);
-            org = Harness.Get<TreeView>(form, "treeView1").Nodes[0];
+            Tracknplan form = Harness.OpenSample(out org);
             list = Harness.Get<CheckedListBox>(form, "checkedListBoxProject");
             return form;
         }

@@ -8,18 +8,6 @@ namespace tracknplan.tests
 {
     public class SaveTests
     {
-        private static Tracknplan openSample(out string dir)
-        {
-            dir = Harness.NewDir();
-            string file = Path.Combine(dir, "project.xml");
-            File.WriteAllText(file, Harness.Project);
-            Directory.CreateDirectory(Path.Combine(dir, "Org", "Op1"));
-            File.WriteAllText(Path.Combine(dir, "Org", "Op1", "note.txt"), "attached");
-            Tracknplan form = Harness.NewForm();
-            Harness.Open(form, file);
-            return form;
-        }
-
         private static void saveAs(Tracknplan form, string target)
         {
             form._inputFilename = target;
@@ -43,8 +31,8 @@ namespace tracknplan.tests
         [Fact]
         public void AProjectSavedAsZipOpensAgainWithItsElementsAndFiles()
         {
-            string dir;
-            Tracknplan form = openSample(out dir);
+            TreeNode org;
+            Tracknplan form = Harness.OpenSample(out org);
             string zip = Path.Combine(Harness.NewDir(), "saved.zip");
             saveAs(form, zip);
             Assert.False(form._changed);
@@ -61,8 +49,8 @@ namespace tracknplan.tests
         [Fact]
         public void AProjectSavedAsXmlInAnotherFolderOpensAgain()
         {
-            string dir;
-            Tracknplan form = openSample(out dir);
+            TreeNode org;
+            Tracknplan form = Harness.OpenSample(out org);
             string target = Path.Combine(Harness.NewDir(), "copy.xml");
             saveAs(form, target);
             Assert.True(File.Exists(target));

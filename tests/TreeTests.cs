@@ -9,13 +9,10 @@ namespace tracknplan.tests
     {
         private static Tracknplan open(out TreeView tree)
         {
-            string dir = Harness.NewDir();
-            string file = Path.Combine(dir, "project.xml");
-            File.WriteAllText(file, Harness.Project);
-            Directory.CreateDirectory(Path.Combine(dir, "Org", "Op2"));
-            File.WriteAllText(Path.Combine(dir, "Org", "Op2", "plan.txt"), "p");
-            Tracknplan form = Harness.NewForm();
-            Harness.Open(form, file);
+            TreeNode org;
+            Tracknplan form = Harness.OpenSample(out org);
+            Directory.CreateDirectory(form._saveDir + "\\Org\\Op2");
+            File.WriteAllText(form._saveDir + "\\Org\\Op2\\plan.txt", "p");
             tree = Harness.Get<TreeView>(form, "treeView1");
             return form;
         }
