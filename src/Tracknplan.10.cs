@@ -267,6 +267,7 @@ namespace tracknplan
                 }
             }
             treeView1.Nodes.Clear();
+            treeView1.SelectedNode = null;
             _selectedOp = null;
             _selectedNode = null;
             _selectedNodes.Clear();
@@ -318,6 +319,7 @@ namespace tracknplan
             textBoxMarketMini.Text = "";
             textBoxMarketMaxi.Text = "";
             textBox1.Text = "";
+            toolStripComboBox1.SelectedIndex = -1;
             _suspendRichTextBox1ChangeEvent = true;
             richTextBox1.Clear();
             _suspendRichTextBox1ChangeEvent = false;

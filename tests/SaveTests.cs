@@ -40,6 +40,10 @@ namespace tracknplan.tests
 
             Assert.True(form.saveBeforeClose());
             Assert.Empty(Harness.Get<TreeView>(form, "treeView1").Nodes);
+            Harness.Click(form, "newNode_Click");
+            Assert.Equal("Organization", Harness.Info(Harness.Get<TreeView>(form, "treeView1").Nodes[0])._attributes[Tracknplan._Type]);
+            form._changed = false;
+            Assert.True(form.saveBeforeClose());
             Harness.Open(form, zip);
             assertSample(form);
             Assert.Equal("attached", File.ReadAllText(form._saveDir + "\\Org\\Op1\\note.txt"));
