@@ -327,6 +327,7 @@ namespace tracknplan
             clearProjectPane();
             _dontChange = dontChange;
             enableFields();
+            updateButtons();
         }
 
         /// <summary>

@@ -58,6 +58,16 @@ namespace tracknplan.tests
         }
 
         [Fact]
+        public void AMissingAttachmentIsShownBroken()
+        {
+            TreeNode org;
+            Tracknplan form = Harness.OpenSample(out org);
+            File.Delete(form.getDir(org.Nodes[0]) + "\\Op1\\note.txt");
+            Harness.Get<TreeView>(form, "treeView1").SelectedNode = org.Nodes[0];
+            Assert.Equal("FileBroken", Harness.Get<ListView>(form, "attachmentListView").Items[0].ImageKey);
+        }
+
+        [Fact]
         public void AttachmentsOpenTheirFolderOpensAndAMailCarriesThem()
         {
             string log = Environment.GetEnvironmentVariable("TRACKNPLAN_OPENED") ?? "/tmp/tracknplan-opened.txt";

@@ -34,12 +34,14 @@ namespace tracknplan.tests
             TreeNode org;
             CheckedListBox list;
             Tracknplan form = open(out org, out list);
+            File.WriteAllText(form._tmpDir + "\\keep.txt", "");
             list.SelectedIndex = 0;
             RichTextBox report = Harness.Get<RichTextBox>(form, "richTextBoxProject");
             Assert.Contains("Op1", report.Text);
             Assert.DoesNotContain("Op2", report.Text);
             Assert.Equal("150", Harness.Info(org)._attributes[Tracknplan._Max]);
             Assert.True(File.Exists(form.getDir(org) + "\\Org.rtf"));
+            Assert.True(File.Exists(form._tmpDir + "\\keep.txt"));
 
             string file = Path.Combine(Harness.NewDir(), "report.rtf");
             Harness.Get<TabControl>(form, "tabControl1").SelectedIndex = 1;

@@ -20,6 +20,9 @@ namespace tracknplan.tests
 
             Console.WriteLine("hello console");
             Assert.Contains("hello console", Harness.Get<RichTextBox>(form, "consoleTextBox").Text);
+            Harness.Get<ToolStripComboBox>(form, "debugLevelComboBox").SelectedIndex = 3;
+            Assert.Equal(3, Tracknplan._debug);
+            Assert.False(Harness.Get<ToolStripButton>(form, "deleteToolStripButton").Enabled);
         }
     }
 }
