@@ -760,7 +760,7 @@ namespace tracknplan
 				inputFilename = openFileDialogZipXml.FileName;
 				string extension = inputFilename.Substring(inputFilename.LastIndexOf('.')+1);
 				int indexLastSlash = inputFilename.LastIndexOfAny(new char[] { '\\', '/' })+1;
-				// This is the folder of the chosen file, without its trailing backslash.
+				// This is the folder of the chosen file, without its trailing separator.
 				string defaultSaveDir = inputFilename.Substring(0, indexLastSlash-1);
 				if(extension!=null && extension.ToLower().Equals("zip")){
 					string localInputFilename = openFileDialogZipXml.FileName;

@@ -1045,7 +1045,7 @@ namespace tracknplan
 		/// <summary>
 		/// Confines an archive entry to the target directory: both paths are made absolute with
 		/// Path.GetFullPath, so ".." segments and rooted entry names are resolved before the prefix
-		/// test. The base keeps a trailing backslash so that a sibling such as "dir2" does not pass
+		/// test. The base keeps a trailing separator so that a sibling such as "dir2" does not pass
 		/// as being inside "dir". The comparison ignores case because Windows paths do.
 		/// </summary>
 		private static bool isInsideDirectory(string baseDir, string path)
