@@ -72,13 +72,14 @@ namespace tracknplan
         }
 
         /// <summary>
-        /// Reads a date stored as DateTime ticks; an empty or unreadable value is _dateNull.
+        /// Reads a date stored as DateTime ticks; an empty or unreadable value, or one the date
+        /// pickers cannot show, is _dateNull.
         /// </summary>
         public DateTime getDateFromStr(AdditionalInfo ai, string key)
         {
             long ticks;
             if (ai != null && long.TryParse(("" + ai._attributes[key]).Trim(), out ticks)
-                && ticks >= DateTime.MinValue.Ticks && ticks < _dateNull.Ticks)
+                && ticks >= _dateMin.Ticks && ticks < _dateNull.Ticks)
             {
                 return new DateTime(ticks);
             }
