@@ -48,15 +48,15 @@ namespace tracknplan
         private void richTextBox1_LinkClicked(object sender, LinkClickedEventArgs e)
         {
             Uri link;
-            // Only absolute http, https, ftp and mailto links reach the shell, and relative text
-            // or any other scheme is ignored.
+            // Only absolute http, https, ftp and mailto links reach the desktop's opener, and
+            // relative text or any other scheme is ignored.
             if (Uri.TryCreate(e.LinkText, UriKind.Absolute, out link)
                 && (link.Scheme == Uri.UriSchemeHttp
                     || link.Scheme == Uri.UriSchemeHttps
                     || link.Scheme == Uri.UriSchemeFtp
                     || link.Scheme == Uri.UriSchemeMailto))
             {
-                Process.Start(link.AbsoluteUri);
+                executeCommand(_tmpDir, _opener, "\"" + link.AbsoluteUri + "\"", false, false);
             }
         }
 

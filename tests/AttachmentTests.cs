@@ -17,17 +17,6 @@ namespace tracknplan.tests
             return form;
         }
 
-        private static string opened()
-        {
-            string log = Environment.GetEnvironmentVariable("TRACKNPLAN_OPENED") ?? "/tmp/tracknplan-opened.txt";
-            for (int i = 0; i < 50 && !File.Exists(log); i++)
-            {
-                System.Threading.Thread.Sleep(100);
-            }
-            System.Threading.Thread.Sleep(300);
-            return File.ReadAllText(log);
-        }
-
         [Fact]
         public void AttachedFilesAreCopiedListedDeletedAndRenamed()
         {
@@ -70,7 +59,7 @@ namespace tracknplan.tests
         [Fact]
         public void AttachmentsOpenTheirFolderOpensAndAMailCarriesThem()
         {
-            string log = Environment.GetEnvironmentVariable("TRACKNPLAN_OPENED") ?? "/tmp/tracknplan-opened.txt";
+            string log = Harness.OpenedLog;
             File.Delete(log);
             TreeNode op2;
             Tracknplan form = openOp2(out op2);
@@ -80,16 +69,16 @@ namespace tracknplan.tests
             ListView list = Harness.Get<ListView>(form, "attachmentListView");
             list.Items[0].Selected = true;
             Harness.Click(form, "listView1_ItemActivate");
-            Assert.Contains("xdg-open " + Path.GetFullPath(form.getDir(op2) + "\\Op2\\spec.txt"), opened());
+            Assert.Contains("xdg-open " + Path.GetFullPath(form.getDir(op2) + "\\Op2\\spec.txt"), Harness.Opened());
             Assert.Single(form._processes.Keys);
 
             File.Delete(log);
             Harness.Click(form, "exploreAttachmentsButton_Click");
-            Assert.Contains("xdg-open " + Path.GetFullPath(form.getDir(op2) + "\\Op2"), opened());
+            Assert.Contains("xdg-open " + Path.GetFullPath(form.getDir(op2) + "\\Op2"), Harness.Opened());
 
             File.Delete(log);
             Harness.Click(form, "sendMailToolStripMenuItem_Click");
-            string mail = opened();
+            string mail = Harness.Opened();
             Assert.Contains("--subject Op2", mail);
             Assert.Contains("--attach " + Path.GetFullPath(form.getDir(op2) + "\\Op2\\spec.txt"), mail);
         }

@@ -81,6 +81,20 @@ namespace tracknplan.tests
             return form;
         }
 
+        /// <summary>Where the stand-ins of stubs/ record what they were asked to open.</summary>
+        public static string OpenedLog = Environment.GetEnvironmentVariable("TRACKNPLAN_OPENED") ?? "/tmp/tracknplan-opened.txt";
+
+        /// <summary>What the stand-ins recorded, once the started program has written it.</summary>
+        public static string Opened()
+        {
+            for (int i = 0; i < 50 && !File.Exists(OpenedLog); i++)
+            {
+                System.Threading.Thread.Sleep(100);
+            }
+            System.Threading.Thread.Sleep(300);
+            return File.ReadAllText(OpenedLog);
+        }
+
         public static Tracknplan.AdditionalInfo Info(TreeNode node)
         {
             return (Tracknplan.AdditionalInfo)node.Tag;

@@ -74,6 +74,10 @@ namespace tracknplan.tests
             Harness.Click(form, "rtfHyperlinkButton_Click");
             Assert.Contains("http://example.org/a", rich.Text);
             Assert.Contains("\\ul", File.ReadAllText(form.getRtfFilename(org.Nodes[1])));
+
+            File.Delete(Harness.OpenedLog);
+            Harness.Call(form, "richTextBox1_LinkClicked", null, new LinkClickedEventArgs("http://example.org/a"));
+            Assert.Contains("xdg-open http://example.org/a", Harness.Opened());
         }
 
         [Fact]
