@@ -38,6 +38,13 @@ namespace tracknplan.tests
             Assert.True(File.Exists(form.getDir(op2) + "\\Op2\\renamed.txt"));
             Assert.Equal(new object[] { "renamed.txt" }, recorded.ToArray());
 
+            form._changed = false;
+            list.Items[0].Text = "renamed.txt";
+            Harness.Call(form, "listView1_BeforeLabelEdit", null, new LabelEditEventArgs(0));
+            Harness.Call(form, "listView1_AfterLabelEdit", null, new LabelEditEventArgs(0, "renamed.txt"));
+            Assert.False(form._changed);
+            Assert.Equal(new object[] { "renamed.txt" }, recorded.ToArray());
+
             list.Items[0].Text = "renamed.txt";
             list.Items[0].Selected = true;
             Harness.Click(form, "deleteAttachmentButton_Click");

@@ -94,6 +94,21 @@ namespace tracknplan.tests
             Assert.Equal("", op2._attributes[Tracknplan._CreditCode]);
             Assert.Equal("100", Harness.Info(org)._attributes[Tracknplan._Max]);
         }
+
+        [Fact]
+        public void AParentsDetailsAreNotClearedAndALetterInAnAmountIsSkipped()
+        {
+            TreeNode org;
+            Tracknplan form = Harness.OpenSample(out org);
+            Harness.Get<CheckBox>(form, "checkBoxDetails").Checked = false;
+            Harness.Click(form, "checkBoxDetails_Leave");
+            Assert.Equal("150", Harness.Info(org)._attributes[Tracknplan._Max]);
+
+            Harness.Get<TreeView>(form, "treeView1").SelectedNode = org.Nodes[1];
+            Harness.Get<TextBox>(form, "textBoxMax").Text = "5x";
+            Assert.Equal("5x", Harness.Info(org.Nodes[1])._attributes[Tracknplan._Max]);
+            Assert.Equal("100", Harness.Info(org)._attributes[Tracknplan._Max]);
+        }
     }
 
     static class Items

@@ -44,25 +44,16 @@ namespace tracknplan.tests
         }
 
         [Fact]
-        public void AMalformedFileIsReportedNotThrown()
+        public void AMalformedFileIsReportedInTheConsoleNotThrown()
         {
             Tracknplan form = Harness.NewForm();
-            StringWriter errors = new StringWriter();
-            TextWriter old = Console.Error;
-            Console.SetError(errors);
-            try
-            {
-                TreeNode root = new TreeNode();
-                form.parse(true, true, true, root, new StringReader("<Org Name=\"x\">\n  <Op1 Name=\"y\">\n"));
-                Assert.Equal("Org", root.Nodes[0].Text);
-                form.parse(true, true, true, new TreeNode(), new StringReader("<Org Name=\"x\" # >"));
-            }
-            finally
-            {
-                Console.SetError(old);
-            }
-            Assert.Contains("expecting", errors.ToString());
-            Assert.Contains("unexpected char '#'", errors.ToString());
+            TreeNode root = new TreeNode();
+            form.parse(true, true, true, root, new StringReader("<Org Name=\"x\">\n  <Op1 Name=\"y\">\n"));
+            Assert.Equal("Org", root.Nodes[0].Text);
+            form.parse(true, true, true, new TreeNode(), new StringReader("<Org Name=\"x\" # >"));
+            string console = Harness.Get<RichTextBox>(form, "consoleTextBox").Text;
+            Assert.Contains("expecting", console);
+            Assert.Contains("unexpected char '#'", console);
         }
     }
 }

@@ -68,6 +68,11 @@ namespace tracknplan.tests
             Assert.Equal(new DateTime(2027, 3, 4), form.getDateFromStr(op2, Tracknplan._LimitStateSpecComplete).Date);
             Assert.True(form._changed);
 
+            stage.SelectedIndex = 0;
+            Assert.False(Harness.Get<Button>(form, "StateProjectPreviousButton").Enabled);
+            Harness.Click(form, "StateProjectPreviousButton_Click");
+            Assert.Equal(0, stage.SelectedIndex);
+            stage.SelectedIndex = 2;
             Harness.Click(form, "StateProjectNextButton_Click");
             Assert.Equal(3, stage.SelectedIndex);
             Harness.Click(form, "StateProjectSetButton_Click");
@@ -87,6 +92,7 @@ namespace tracknplan.tests
             Assert.Contains(lines, l => l.StartsWith("Org\\Op2;Notified;Alert;"));
 
             File.WriteAllText(file, File.ReadAllText(file).Replace(";50;", ";75;"));
+            File.AppendAllText(file, "Org\\Nowhere;Waiting;Normal;;;;;;;;;;;;;;;;;;;;;;Operation;No\n");
             Harness.Call(form, "backgroundWorkerImportCSV_DoWork", null, new System.ComponentModel.DoWorkEventArgs(file));
             Harness.Call(form, "backgroundWorkerImportCSV_RunWorkerCompleted", null, null);
             Assert.Equal("75", Harness.Info(org.Nodes[1])._attributes[Tracknplan._Max]);

@@ -64,5 +64,27 @@ namespace tracknplan.tests
             Harness.Open(other, target);
             assertSample(other);
         }
+
+        [Fact]
+        public void AWorkspaceNamedLikeARootDoesNotOverwriteItAndExitCloses()
+        {
+            TreeNode org;
+            Tracknplan form = Harness.OpenSample(out org);
+            TreeView tree = Harness.Get<TreeView>(form, "treeView1");
+            string rootFile = form._saveDir + "\\Org.xml";
+            form._inputFilename = rootFile;
+            form.save(true, false);
+            Assert.StartsWith("<?xml", File.ReadAllText(rootFile).TrimStart('\uFEFF'));
+            Assert.Contains("<Op2", File.ReadAllText(rootFile));
+
+            tree.SelectedNode = org;
+            Harness.Click(form, "newNode_Click");
+            form.save(true, false);
+            Assert.True(File.Exists(form._saveDir + "\\Org_root.xml"));
+            Assert.Contains("<Organization", File.ReadAllText(form._saveDir + "\\Org_root.xml"));
+
+            form.Close();
+            Assert.True(form.IsDisposed);
+        }
     }
 }

@@ -103,5 +103,24 @@ namespace tracknplan.tests
             Harness.Click(form, "selectNodeToolStripMenuItem_Click");
             Assert.False(form._selectedNodesLimitedToCheckListNodes);
         }
+
+        [Fact]
+        public void MovesPastTheEdgesChangeNothing()
+        {
+            TreeView tree;
+            Tracknplan form = open(out tree);
+            TreeNode org = tree.Nodes[0];
+            tree.SelectedNode = org.Nodes[0];
+            form._changed = false;
+            Harness.Click(form, "moveUpToolStripButton_Click");
+            Harness.Click(form, "shiftRightToolStripButton_Click");
+            Assert.Equal(0, org.Nodes.IndexOf(tree.SelectedNode));
+            tree.SelectedNode = org;
+            Harness.Click(form, "shiftLeftToolStripButton_Click");
+            Harness.Click(form, "moveDownToolStripButton_Click");
+            Assert.Same(org, tree.Nodes[0]);
+            Assert.Single(tree.Nodes);
+            Assert.False(form._changed);
+        }
     }
 }

@@ -203,9 +203,10 @@ namespace antlr
             consume();
         }
 
+        /// <summary>Reports on the standard output, where the program shows its messages.</summary>
         public virtual void reportError(RecognitionException ex)
         {
-            Console.Error.WriteLine(ex.ToString());
+            Console.Out.WriteLine("error: " + ex.ToString());
         }
 
         /// <summary>Skips the offending token, then every token up to one the rule may be followed by.</summary>
