@@ -1226,7 +1226,8 @@ namespace tracknplan
         }
 
         /// <summary>
-        /// The elements the project tab acts on: the ticked ones, or else the selected one.
+        /// The elements the project tab acts on, as setDatePlanning picks them: the ticked ones,
+        /// or else the selected one.
         /// </summary>
         private ArrayList projectNodes()
         {
@@ -1235,7 +1236,7 @@ namespace tracknplan
             {
                 foreach (TreeNode eachNode in _selectedNodes)
                 {
-                    if (!_selectedNodesLimitedToCheckListNodes || checkedListBoxProject.Items.Contains(eachNode.FullPath))
+                    if (_selectedNodesLimitedToCheckListNodes && checkedListBoxProject.Items.Contains(eachNode.FullPath))
                     {
                         nodes.Add(eachNode);
                     }

@@ -9,7 +9,13 @@ namespace tracknplan.tests
         [Fact]
         public void TheWindowIsBuiltWithItsListsAndItsConsole()
         {
+            string pack = System.IO.Path.Combine(System.IO.Directory.GetCurrentDirectory(), "tracknplan.exe.config.fr");
+            System.IO.File.WriteAllText(pack, "");
             Tracknplan form = Harness.NewForm();
+            System.IO.File.Delete(pack);
+            ToolStripComboBox langs = Harness.Get<ToolStripComboBox>(form, "i18nComboBox");
+            Assert.Equal(new object[] { "fr", "en" }, new object[] { langs.Items[0], langs.Items[1] });
+            Assert.Equal("en", langs.SelectedItem);
             ComboBox states = Harness.Get<ComboBox>(form, "comboBoxState");
             ComboBox priorities = Harness.Get<ComboBox>(form, "comboBoxPriority");
             Assert.Equal(10, states.Items.Count);
