@@ -736,11 +736,7 @@ namespace tracknplan
                 }
                 foreach (string ext in new string[] { ".xml", ".rtf", ".txt" })
                 {
-                    if (File.Exists(oldDir + "\\" + oldName + ext))
-                    {
-                        File.Delete(newDir + "\\" + node.Text + ext);
-                        File.Move(oldDir + "\\" + oldName + ext, newDir + "\\" + node.Text + ext);
-                    }
+                    moveAndCloseProcess(oldDir + "\\" + oldName + ext, newDir + "\\" + node.Text + ext);
                 }
             }
             catch (IOException e)
