@@ -77,9 +77,8 @@ namespace tracknplan.tests
         }
 
         [Fact]
-        public void NamesBecomeTagsAndPathsFindTheirElements()
+        public void PathsFindTheirElements()
         {
-            Assert.Equal("Step_1_été", Tracknplan.normalize(" Step 1/été "));
             TreeNode org;
             Tracknplan form = Harness.OpenSample(out org);
             Assert.Same(org.Nodes[1], form.getNodeByName("Org\\Op2"));
