@@ -1063,7 +1063,8 @@ namespace tracknplan
             {
                 rtf = Regex.Replace(rtf, @"\\(b0|b|ul0|ulnone|ul|cf\d+)(?![a-z])", "");
             }
-            return rtf;
+            // The labels' accented letters are written as rtfEscape writes the values.
+            return Regex.Replace(rtf, "[^\\x00-\\x7F]", delegate(Match m) { return rtfEscape(m.Value); });
         }
 
         // ===================================

@@ -77,6 +77,17 @@ namespace tracknplan.tests
         }
 
         [Fact]
+        public void TheSheetKeepsTheAccentedLettersOfItsLabels()
+        {
+            TreeNode org;
+            Tracknplan form = Harness.OpenSample(out org);
+            RichTextBox rich = new RichTextBox();
+            rich.Rtf = File.ReadAllText(form.getRtfFilename(org));
+            Assert.Contains("Priorités", rich.Text);
+            Assert.Contains("prévisionnelles", rich.Text);
+        }
+
+        [Fact]
         public void PathsFindTheirElements()
         {
             TreeNode org;
