@@ -359,7 +359,7 @@ namespace tracknplan
     private static string _rtfCalendarTableTitle = "\\trowd \\trgaph108 \\trleft-108 \\cellx9360" + _rtfNewline
         + "\\intbl \\qc \\cf125 \\highlight9\\b JANVIER 2010 \\cell \\qc \\cf125 \\highlight9\\b JANVIER 2010 \\cell \\qc \\cf125 \\highlight9\\b JANVIER 2010 \\cell" + _rtfNewline
         + "\\row" + _rtfNewline
-        + "\\intbl \\qc \\b Dimanche\\b0 \\cell \\qc \\b Mardi\\b0 \\cell \\qc \\b Lundi\\b0 \\cell" + _rtfNewline
+        + "\\intbl \\qc \\b Dimanche\\b0 \\cell \\qc \\b Lundi\\b0 \\cell \\qc \\b Mardi\\b0 \\cell" + _rtfNewline
         + "\\row" + _rtfNewline;
     /// <summary>
     /// An empty three-cell row template, followed by an extra paragraph break after the row.

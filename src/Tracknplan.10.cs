@@ -1233,7 +1233,7 @@ namespace tracknplan
             {
                 foreach (TreeNode eachNode in _selectedNodes)
                 {
-                    if (_selectedNodesLimitedToCheckListNodes && checkedListBoxProject.Items.Contains(eachNode.FullPath))
+                    if (!_selectedNodesLimitedToCheckListNodes || checkedListBoxProject.Items.Contains(eachNode.FullPath))
                     {
                         nodes.Add(eachNode);
                     }

@@ -47,9 +47,9 @@ namespace tracknplan
 								files = new ArrayList ();
 							files.Add (filename);
 
-							// this header cannot be easily matched because the encoding
-							// used to write the bytes may be lost
-							writer.WriteLine ("<?xml version=\"1.0\" encoding=\"ISO-8859-1\" ?>");
+							// the header names the encoding the writer uses, so that the
+							// file reads back with the same one
+							writer.WriteLine ("<?xml version=\"1.0\" encoding=\"" + Encoding.Default.WebName + "\" ?>");
 
 							string storedXml = node.Text;
 
@@ -272,6 +272,7 @@ namespace tracknplan
 				// A first open attempt detects a locked file; closeProcess is then tried before
 				// the real open below.
 				fileStream = System.IO.File.OpenRead (strName);
+				fileStream.Close ();
 			} catch (Exception e) {
 				if (!closeProcess (strName)) {
 					Console.WriteLine (e.Message); Console.WriteLine (e.StackTrace);
@@ -295,6 +296,10 @@ namespace tracknplan
 				s.CloseEntry ();
 			} catch (Exception e) {
 				Console.WriteLine (e.Message); Console.WriteLine (e.StackTrace);
+				// A file that is not there, such as the sheet of a root that has none, is skipped.
+				if (file.Exists)
+					MessageBox.Show (e.Message + "\nThe file: \"" + strName + "\" could not be added to the archive.\n",
+						this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
 			GC.Collect ();
 		}

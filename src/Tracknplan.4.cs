@@ -57,7 +57,8 @@ namespace tracknplan
                 int stateIdx = comboBoxState.Items.Count + 1;
                 RichTextBox rtfBox = new RichTextBox();
                 
-                string rtfContentIfNoRTFTag = "";
+                // A node's own stored text, written to its .txt file even when it has children
+                string rtfContentIfNoRTFTag = (info != null) ? "" + info._attributes[_TracknplanXMLValue] : "";
                 // The node is unchanged and no rewrite was asked for, so nothing is recomputed and
                 // an empty string is returned. The icon, the attachment check and the right panel
                 // are skipped as well.
@@ -349,7 +350,20 @@ namespace tracknplan
                                             (tEncoding != null) && (new FileInfo(tEncoding).Exists));
                                         if (tmpFileExists)
                                         {
-                                            tmpRTF.LoadFile(tEncoding);
+                                            // A sheet held by another program or not in RTF is
+                                            // read as empty, so the stored text stands in for it.
+                                            try
+                                            {
+                                                tmpRTF.LoadFile(tEncoding);
+                                            }
+                                            catch (IOException e)
+                                            {
+                                                Console.WriteLine(e.Message);
+                                            }
+                                            catch (ArgumentException e)
+                                            {
+                                                Console.WriteLine(e.Message);
+                                            }
                                             
                                             // Test if not empty
                                             tmpRTF.SelectAll();
@@ -380,6 +394,7 @@ namespace tracknplan
                                             // content was found.
                                             if (!tmpFileExists || !tmpHasNonEmptyRTF)
                                             {
+                                                tmpRTF.Dispose();
                                                 tmpRTF = new RichTextBox();
                                                 tmpRTF.Text = "" + subnodeInfo._attributes[_TracknplanXMLValue];
                                                 if (!("".Equals(tmpRTF.Text)))
@@ -398,6 +413,7 @@ namespace tracknplan
                                             // that neighbouring sheets do not run together.
                                             rtfSubnodes += _rtfNewline;
                                         }
+                                        tmpRTF.Dispose();
                                         if (_debug>=4)
                                         {
                                             Console.WriteLine("---> Finished RTF generation for node: \"" + subnode.Text + "\"...");
@@ -679,7 +695,8 @@ namespace tracknplan
                 // Associate property Sheet
                 if (node.IsSelected)
                 {
-                    updateRightPanel();
+                    // The save worker updates too; the panel is filled on the UI thread.
+                    Invoke(new MethodInvoker(updateRightPanel));
                 }
             }
             return rtf;
@@ -730,12 +747,13 @@ namespace tracknplan
             j = 0;
             if (i >= 0)
             {
-                // A link ends at the first space, or else at the first backslash that starts an
-                // RTF control word.
+                // A link ends at the first space or at the first backslash that starts an RTF
+                // control word, whichever comes first.
                 j = rtf.IndexOf(" ", i);
-                if (j < 0)
+                int k = rtf.IndexOf("\\", i);
+                if (j < 0 || (k >= 0 && k < j))
                 {
-                    j = rtf.IndexOf("\\", i);
+                    j = k;
                 }
                 if (j < 0)
                 {

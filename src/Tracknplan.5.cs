@@ -50,7 +50,7 @@ namespace tracknplan
 			}
 			catch(Win32Exception ex){
 				// Win32 error 2 means the executable was not found, and error 5 means access was
-				// denied. Only these two codes raise a message box.
+				// denied; other codes are shown with their own message.
 				if(ex.NativeErrorCode==2){
 					string strError = ex.Message+". Check the path.\nThe executable of command"+
 									" \""+command+" "+commandArg+"\" was not found.\n";
@@ -62,6 +62,10 @@ namespace tracknplan
 						".\nAccess to the executable of command"+
 						" \""+command+" "+commandArg+"\" was denied.\n";
 					MessageBox.Show(strError, this.Text,
+						MessageBoxButtons.OK,MessageBoxIcon.Error);
+				}
+				else{
+					MessageBox.Show(ex.Message+"\nCommand: \""+command+" "+commandArg+"\".\n", this.Text,
 						MessageBoxButtons.OK,MessageBoxIcon.Error);
 				}
 			}
@@ -144,7 +148,14 @@ namespace tracknplan
 				DirectoryInfo[] children = fromDir.GetDirectories();
 				FileInfo[] children2 = fromDir.GetFiles();
 				for(int j=0; j<children2.Length; j++){
-					children2[j].CopyTo(to+"\\"+children2[j].Name, true);
+					// A file that cannot be copied is reported and the others are still copied.
+					try{
+						children2[j].CopyTo(to+"\\"+children2[j].Name, true);
+					}
+					catch(Exception ex){
+						MessageBox.Show(ex.Message+"\nThe file: \""+children2[j].FullName+"\" could not be copied.\n",
+							this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+					}
 					fi++;
 					// The files of this folder are copied before its subfolders. When fmax is 0
 					// there are no files, so this division is never reached.
@@ -172,7 +183,7 @@ namespace tracknplan
 				if(canceled)
 					return;
 				FileMenuTextBox.Text = openFileDialogZipXml.FileName.Substring(openFileDialogZipXml.FileName.LastIndexOfAny(new char[] { '\\', '/' })+1);
-				// The worker thread touches form controls, so the cross-thread check is switched
+				// The worker thread reads form controls, so the cross-thread check is switched
 				// off before it starts.
 				Control.CheckForIllegalCrossThreadCalls = false;
 				if(!_disableThreads){
@@ -244,7 +255,8 @@ namespace tracknplan
 		}
 		/// <summary>
 		/// Asks the program holding the file to close its main window, then waits in one-second
-		/// steps until it exits. Returns false when no process is tracked for that path.
+		/// steps, ten at most, for it to exit. Returns false when no process is tracked for that
+		/// path or when the program is still running.
 		/// </summary>
 		public bool closeProcess(string fileOpenByProcess){
 			if(fileOpenByProcess==null || "".Equals(fileOpenByProcess))
@@ -258,9 +270,10 @@ namespace tracknplan
 				res = true;
 				try{
 					p.CloseMainWindow();
-					while(!p.HasExited){
+					for(int i=0; i<10 && !p.HasExited; i++){
 						Thread.Sleep(1000);
 					}
+					res = p.HasExited;
 				}
 				catch(Exception ex){
 					System.Console.WriteLine(ex.Message);
@@ -612,7 +625,8 @@ namespace tracknplan
 			Font font = richTextBox1.SelectionFont;
 			if(font==null)
 				font = Settings.Default.DefaultFont;
-			richTextBox1.SelectionFont = new Font(font.FontFamily, font.Size-1,
+			// The size is kept at 1 point at least, as a font needs a positive size.
+			richTextBox1.SelectionFont = new Font(font.FontFamily, Math.Max(1, font.Size-1),
 			                font.Style, GraphicsUnit.Point,font.GdiCharSet);
 			richTextBox1_TextChanged(null, null);
 		}

@@ -23,12 +23,19 @@ namespace tracknplan
 		{
 			_target = target;
 			_oldCursor = target.Cursor;
-			target.Cursor = cursor;
+			// Workers use this too: the cursor is then set on the thread that owns the control.
+			if (target.InvokeRequired)
+				target.Invoke((MethodInvoker)delegate { target.Cursor = cursor; });
+			else
+				target.Cursor = cursor;
 		}
 
 		public void Dispose()
 		{
-			this._target.Cursor = _oldCursor;
+			if (_target.InvokeRequired)
+				_target.Invoke((MethodInvoker)delegate { _target.Cursor = _oldCursor; });
+			else
+				_target.Cursor = _oldCursor;
 		}
 	}
 	public partial class Tracknplan : Form
@@ -36,7 +43,7 @@ namespace tracknplan
 		/// <summary>
 		/// Routes progress through whichever background worker is busy, checked in this fixed
 		/// order, so the update reaches the UI thread via ProgressChanged; with no worker running
-		/// it sets the bar directly.
+		/// it sets the bar directly, on the UI thread.
 		/// </summary>
 		public void reportProgress(int percentage) {
 			if (this.backgroundWorkerOpen.IsBusy) {
@@ -61,6 +68,12 @@ namespace tracknplan
 			}
 			if (this.backgroundWorkerProjectGenerateRTF.IsBusy) {
 				this.backgroundWorkerProjectGenerateRTF.ReportProgress(percentage);
+				return;
+			}
+			// A worker with no ProgressChanged route, such as the branch import, reaches the bar
+			// through the UI thread.
+			if (this.InvokeRequired) {
+				this.Invoke(new Action<int>(this.setProgressPercent), percentage);
 				return;
 			}
                 	this.setProgressPercent(percentage);
@@ -93,6 +106,10 @@ namespace tracknplan
 			}
 			if (this.backgroundWorkerProjectGenerateRTF.IsBusy) {
 				this.backgroundWorkerProjectGenerateRTF.ReportProgress(0, status);
+				return;
+			}
+			if (this.InvokeRequired) {
+				this.Invoke(new Action<string>(this.setProgressStatus), status);
 				return;
 			}
                 	this.setProgressStatus(status);
@@ -162,10 +179,10 @@ namespace tracknplan
 		        int progress = 0;
 		        int nbNodes = this.countNode(this.treeView1);
 		        this.node2xml(this.treeView1.Nodes, 0, 0, nbNodes, out progress);
-		        // With no dot the whole path is kept as the base name, e.g. "C:\\w\\plan" gives
-		        // "plan.xml"; "C:\\w\\plan.zip" gives "plan.xml" and sets zipping.
+		        // With no dot in the file name the whole path is kept as the base name, e.g.
+		        // "C:\\w.1\\plan" gives "plan.xml"; "C:\\w\\plan.zip" gives "plan.xml" and sets zipping.
 		        int iPath = sPath.LastIndexOf('.');
-		        if ((iPath < 0)) {
+		        if ((iPath < 0) || iPath < sPath.LastIndexOfAny(new char[] { '\\', '/' })) {
 		            iPath = sPath.Length;
 		        } else {
 		            if ((sPath.Substring(iPath).ToLower().Equals(".zip"))) {
@@ -194,10 +211,10 @@ namespace tracknplan
 		            if ((_debug >= 1)) {
 		                Console.WriteLine("> Writing XML file: \"" + destPath + "\"...");
 		            }
-		            // Encoding.Default must match the ISO-8859-1 declaration written on the next
-		            // line for non-ASCII text to read back correctly.
+		            // The declaration names Encoding.Default, the encoding the bytes are written
+		            // in, so non-ASCII text reads back correctly.
 		            using (StreamWriter sw = new StreamWriter(destPath, false, Encoding.Default)) {
-		                sw.WriteLine("<?xml version=\"1.0\" encoding=\"ISO-8859-1\" ?>");
+		                sw.WriteLine("<?xml version=\"1.0\" encoding=\"" + Encoding.Default.WebName + "\" ?>");
 		                foreach (System.Windows.Forms.TreeNode treeNode in treeView1.Nodes) {
 		                    append(sw, getNodeFilename(treeNode), "");
 		                }
@@ -591,7 +608,7 @@ namespace tracknplan
 		        if (_selectedNodes.Contains(_selectedNode)) {
 		            //Each state of each node (limited to selected nodes)
 		            foreach (TreeNode eachNode in _selectedNodes) {
-		                if (_selectedNodesLimitedToCheckListNodes && checkedListBoxProject.Items.Contains(eachNode.FullPath)) {
+		                if (!_selectedNodesLimitedToCheckListNodes || checkedListBoxProject.Items.Contains(eachNode.FullPath)) {
 		                    this.setAttribute(eachNode, annotationDate, mc.SelectionEnd.Ticks);
 		                }
 		            }
@@ -652,7 +669,7 @@ namespace tracknplan
 		    bool first = true;
 		    String localState = null;
 		    foreach (TreeNode eachNode in selNodes) {
-		        if (_selectedNodesLimitedToCheckListNodes && checkedListBoxProject.Items.Contains(selectedItem)) {
+		        if (!_selectedNodesLimitedToCheckListNodes || checkedListBoxProject.Items.Contains(selectedItem)) {
 		            AdditionalInfo ai = (AdditionalInfo)eachNode.Tag;
 		            localState = "" + ai._attributes[Properties.Settings.Default.State];
 		            if (localState != null && !lowestState.Equals(localState)) {
@@ -706,8 +723,11 @@ namespace tracknplan
 		            //Each state of each node (limited to selected nodes)
 		            bool first = true;
 		            foreach (TreeNode eachNode in _selectedNodes) {
-		                if (_selectedNodesLimitedToCheckListNodes && checkedListBoxProject.Items.Contains(eachNode.FullPath)) {
+		                if (!_selectedNodesLimitedToCheckListNodes || checkedListBoxProject.Items.Contains(eachNode.FullPath)) {
+		                    // The dates are exact only while every node so far matches.
+		                    bool exactSoFar = exact;
 		                    resDate = getMaxOrMinDate(eachNode, resDate, key, out exact, max);
+		                    exact = exact && exactSoFar;
 		                    if (first) {
 		                        first = false;
 		                        exact = true;
@@ -748,7 +768,7 @@ namespace tracknplan
 		    }
 		}
 		public void setDate4planning(TreeNode n, string key, DateTime dt){
-		    if (_selectedNodesLimitedToCheckListNodes && checkedListBoxProject.Items.Contains(n.FullPath)) {
+		    if (!_selectedNodesLimitedToCheckListNodes || checkedListBoxProject.Items.Contains(n.FullPath)) {
 		        AdditionalInfo ai = (AdditionalInfo)n.Tag;
 		        if(ai != null) {
 		            if (ai._attributes.ContainsKey(key)) {

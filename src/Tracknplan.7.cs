@@ -202,9 +202,8 @@ public partial class Tracknplan : System.Windows.Forms.Form
                     // OtherTracking
                     label18.Text = "      " + comboBoxStateProject.SelectedItem;
                     // The Information stage has no label image of its own, so it borrows the
-                    // OnHold image (12 + 7 = 19). Because currentIndex becomes 7 here, the
-                    // currentIndex < 9 test below passes and re-enables the trackbar and date
-                    // picker that were just disabled.
+                    // OnHold image (12 + 7 = 19). The test below reads the stage itself, i, so
+                    // the trackbar and date picker disabled here stay disabled.
                     currentIndex = 7;
                     label18.ImageIndex = 12 + currentIndex;
                     monthCalendar1.SetDate(DateTime.Now);
@@ -217,7 +216,7 @@ public partial class Tracknplan : System.Windows.Forms.Form
                     dateTimePickerProject.Enabled = false;
                     break;
             }
-            if (currentIndex < 9)
+            if (i < 9)
             {
                 trackBarProject.Enabled = true;
                 dateTimePickerProject.Enabled = true;
@@ -396,9 +395,8 @@ public partial class Tracknplan : System.Windows.Forms.Form
                 bool withWorker = true;
                 if (withWorker && !_disableThreads)
                 {
-                    // Cross-thread checks are turned off for the duration of the worker, because
-                    // DoWork reads tabControl1 and the rich text boxes off the UI thread. They are
-                    // turned back on in RunWorkerCompleted.
+                    // Cross-thread checks are turned off for the duration of the worker, as for the
+                    // other workers. They are turned back on in RunWorkerCompleted.
                     CheckForIllegalCrossThreadCalls = false;
                     backgroundWorkerSaveRtf.RunWorkerAsync(filePath);
                 }
@@ -419,15 +417,18 @@ public partial class Tracknplan : System.Windows.Forms.Form
         {
             string filePath = "" + e.Argument;
             // The selected tab decides which text box is saved. With any other tab selected, no
-            // file is written.
-            if(tabControl1.SelectedIndex == 0)
+            // file is written. The boxes are read on the UI thread.
+            Invoke((MethodInvoker)delegate
             {
-                richTextBox1.SaveFile(filePath, RichTextBoxStreamType.RichText);
-            }
-            else if(1 == tabControl1.SelectedIndex)
-            {
-                richTextBoxProject.SaveFile(filePath, RichTextBoxStreamType.RichText);
-            }
+                if(tabControl1.SelectedIndex == 0)
+                {
+                    richTextBox1.SaveFile(filePath, RichTextBoxStreamType.RichText);
+                }
+                else if(1 == tabControl1.SelectedIndex)
+                {
+                    richTextBoxProject.SaveFile(filePath, RichTextBoxStreamType.RichText);
+                }
+            });
         }
         GC.Collect();
     }
@@ -660,7 +661,7 @@ public partial class Tracknplan : System.Windows.Forms.Form
                             + (@"".Equals("" + ai._attributes[_LimitStateOnHold]) ? @"" : new DateTime(long.Parse(datetime = "" + ai._attributes[_LimitStateOnHold])).ToShortDateString()) + sep
                             + (@"".Equals("" + ai._attributes[_LimitStateTerminated]) ? @"" : new DateTime(long.Parse(datetime = "" + ai._attributes[_LimitStateTerminated])).ToShortDateString()) + sep
                             + ai._attributes[_Type] + sep
-                            + (checkedListBoxProject.GetItemChecked(checkedListBoxProject.Items.IndexOf(projectKey))
+                            + ((bool)Invoke(new Func<bool>(delegate { return checkedListBoxProject.GetItemChecked(checkedListBoxProject.Items.IndexOf(projectKey)); }))
                                 ? Properties.Settings.Default.Yes
                                 : Properties.Settings.Default.No));
                        }

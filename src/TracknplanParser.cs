@@ -239,9 +239,9 @@ public TracknplanParser(antlr.ParserSharedInputState state) : base(state, 2)
 				// tree.
 				System.Windows.Forms.TreeNode tn2 = xml_attr_value(tn1);
 				astFactory.addASTChild(ref currentAST, returnAST);
-		        // tn1 and tn2 are read here without a null check. A recognition error in the
-		        // nested rules is reported and recovered inside those rules, so either may still
-		        // be null at this point.
+		        // A recognition error in the nested rules is reported and recovered inside those
+		        // rules, so either node may be null here; the attribute is then not stored.
+		        if (tn1 != null && tn2 != null)
 		        tracknplan.Tracknplan.setTagAttributeToAnExistingNode(node, tn1.Text, tn2.Text);
 				if (_debugNodeIOs) {
 					System.Console.Out.WriteLine("<- xml_nested_attr " + thisLTText);
@@ -471,7 +471,7 @@ public TracknplanParser(antlr.ParserSharedInputState state) : base(state, 2)
 			            // A VALUE under a tag whose text equals _Attachments is split into one
 			            // child node per line, each trimmed; any other VALUE becomes a single
 			            // stored value on the node.
-			            if (tracknplan.Tracknplan._Attachments.Equals(node.Text))
+			            if (node != null && tracknplan.Tracknplan._Attachments.Equals(node.Text))
 			            {
 			                text.Replace("\r\n","\n");
 			                string[] lines = text.Split('\n');

@@ -365,8 +365,8 @@ namespace tracknplan
 			_rtfColorCodeStateSpecReady = 28;
 			_rtfColorCodeStateRFP = 29;
 			_rtfColorCodeStateAnalysing = 30;
-			_rtfColorCodeStateExecution = 31;
-			_rtfColorCodeStateFinish = 32;
+			_rtfColorCodeStateExecution = 32;
+			_rtfColorCodeStateFinish = 34;
 			// Must run after the header is fully substituted, because the colour table is parsed
 			// from it.
 			_colorTableGlobal = getColorTable(_rtfHeader);
@@ -634,6 +634,12 @@ namespace tracknplan
 				{
 					fileError(tracknplan.Properties.Settings.Default.error7, name.Replace("\\\\", "\\").Replace("\\", " \\ "));
 				}
+				catch (IOException e)
+				{
+					// A file held by another program, or a full disk
+					MessageBox.Show(e.Message + "\nThe file: \"" + name + "\" could not be copied.\n",
+						this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+				}
 				
 				// Mise à jour de l'interface si au moins 1 fichier a été associé/attaché avec le répertoire de travail
 				if (attach == true)
@@ -724,9 +730,9 @@ namespace tracknplan
 						ArrayList al = (ArrayList) ai._attributes[_Attachments];
 						if (al != null)
 						{
-							// IndexOf returns -1 when the name is not recorded, and RemoveAt(-1)
-							// then throws.
-							al.RemoveAt(al.IndexOf(name));
+							// A name that is not recorded, such as a file whose copy failed, leaves
+							// the list as it is.
+							al.Remove(name);
 						}
 					}
 				}
@@ -1078,7 +1084,8 @@ namespace tracknplan
 				
 				if (resetTree)
 				{
-					treeView1.Nodes.Clear();
+					// The open worker parses too, so the tree is cleared on its own thread.
+					treeView1.Invoke(new MethodInvoker(treeView1.Nodes.Clear));
 				}
 				
 				if (resetResponsibles)
@@ -1091,7 +1098,8 @@ namespace tracknplan
 					_enterprises.Clear();
 				}
 				
-				// un clic sur un noeud le sélectionne
+				// un clic sur un noeud le sélectionne (subscribed once, whatever the number of parses)
+				this.treeView1.NodeMouseClick -= new TreeNodeMouseClickEventHandler(this.treeView1_NodeMouseClick);
 				this.treeView1.NodeMouseClick += new TreeNodeMouseClickEventHandler(this.treeView1_NodeMouseClick);
 				TracknplanLexer lexer = new TracknplanLexer(inputFile);
 				
