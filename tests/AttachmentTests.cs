@@ -51,6 +51,10 @@ namespace tracknplan.tests
             Assert.False(File.Exists(form.getDir(op2) + "\\Op2\\renamed.txt"));
             Assert.Empty(recorded);
             Assert.Empty(list.Items);
+
+            list.Items.Add("not-copied.txt").Selected = true;
+            Harness.Click(form, "deleteAttachmentButton_Click");
+            Assert.Empty(list.Items);
         }
 
         [Fact]

@@ -51,6 +51,7 @@ namespace tracknplan.tests
             form.parse(true, true, true, root, new StringReader("<Org Name=\"x\">\n  <Op1 Name=\"y\">\n"));
             Assert.Equal("Org", root.Nodes[0].Text);
             form.parse(true, true, true, new TreeNode(), new StringReader("<Org Name=\"x\" # >"));
+            form.parse(true, true, true, new TreeNode(), new StringReader("<Org Name=>\n</Org>\n"));
             string console = Harness.Get<RichTextBox>(form, "consoleTextBox").Text;
             Assert.Contains("expecting", console);
             Assert.Contains("unexpected char '#'", console);

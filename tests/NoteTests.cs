@@ -70,6 +70,7 @@ namespace tracknplan.tests
             string rtf = Tracknplan.replaceLinksInRTF("{\\rtf1 see http://example.org/a and mailto:x@example.org now}");
             Assert.Contains("{\\ul http://example.org/a}", rtf);
             Assert.Contains("{\\ul mailto:x@example.org}", rtf);
+            Assert.Contains("{\\ul http://example.org/b}\\par", Tracknplan.replaceLinksInRTF("{\\rtf1 http://example.org/b\\par next}"));
             rich.Text = "see http://example.org/a now";
             Harness.Click(form, "rtfHyperlinkButton_Click");
             Assert.Contains("http://example.org/a", rich.Text);

@@ -67,6 +67,8 @@ namespace tracknplan.tests
             Harness.Call(form, "monthCalendar2_MouseDown", null, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
             Assert.Equal(new DateTime(2027, 3, 4), form.getDateFromStr(op2, Tracknplan._LimitStateSpecComplete).Date);
             Assert.True(form._changed);
+            stage.SelectedIndex = 9;
+            Assert.False(Harness.Get<TrackBar>(form, "trackBarProject").Enabled);
 
             stage.SelectedIndex = 0;
             Assert.False(Harness.Get<Button>(form, "StateProjectPreviousButton").Enabled);
@@ -77,6 +79,15 @@ namespace tracknplan.tests
             Assert.Equal(3, stage.SelectedIndex);
             Harness.Click(form, "StateProjectSetButton_Click");
             Assert.Equal("Request for proposal", op2._attributes[Tracknplan._State]);
+
+            Harness.Click(form, "checkBoxProjectContextMenuItemSelectAll_Click");
+            form._selectedNodesLimitedToCheckListNodes = false;
+            list.SelectedIndex = 0;
+            stage.SelectedIndex = 2;
+            calendar.SetDate(new DateTime(2027, 5, 6));
+            Harness.Call(form, "monthCalendar2_MouseDown", null, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+            Assert.Equal(new DateTime(2027, 5, 6), form.getDateFromStr(Harness.Info(org.Nodes[0]), Tracknplan._LimitStateSpecComplete).Date);
+            Assert.Equal(new DateTime(2027, 5, 6), form.getDateFromStr(op2, Tracknplan._LimitStateSpecComplete).Date);
         }
 
         [Fact]

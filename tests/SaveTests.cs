@@ -1,6 +1,9 @@
 using System;
 using System.Collections;
+using System.ComponentModel;
 using System.IO;
+using System.Text;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Xunit;
 
@@ -34,11 +37,28 @@ namespace tracknplan.tests
             TreeNode org;
             Tracknplan form = Harness.OpenSample(out org);
             string zip = Path.Combine(Harness.NewDir(), "saved.zip");
-            saveAs(form, zip);
-            Assert.False(form._changed);
-            Assert.True(File.Exists(zip));
-
-            Assert.True(form.saveBeforeClose());
+            // Through the save worker, as the window saves; the window is cleared after it.
+            Tracknplan._disableThreads = false;
+            try
+            {
+                form._inputFilename = zip;
+                form._changed = true;
+                form.save(true, true);
+                BackgroundWorker worker = Harness.Get<BackgroundWorker>(form, "backgroundWorkerSave");
+                for (int i = 0; i < 300 && (worker.IsBusy || form._changed); i++)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(100);
+                }
+                Assert.False(form._changed);
+                Assert.True(File.Exists(zip));
+                Assert.True(form.saveBeforeClose());
+            }
+            finally
+            {
+                Tracknplan._disableThreads = true;
+                Control.CheckForIllegalCrossThreadCalls = false;
+            }
             Assert.Empty(Harness.Get<TreeView>(form, "treeView1").Nodes);
             Harness.Click(form, "newNode_Click");
             Assert.Equal("Organization", Harness.Info(Harness.Get<TreeView>(form, "treeView1").Nodes[0])._attributes[Tracknplan._Type]);
@@ -55,9 +75,13 @@ namespace tracknplan.tests
         {
             TreeNode org;
             Tracknplan form = Harness.OpenSample(out org);
+            Harness.Info(org.Nodes[0])._attributes[Tracknplan._Enterprise] = "Société";
             string target = Path.Combine(Harness.NewDir(), "copy.xml");
             saveAs(form, target);
             Assert.True(File.Exists(target));
+            byte[] bytes = File.ReadAllBytes(target);
+            string declared = Regex.Match(Encoding.ASCII.GetString(bytes), "encoding=\"([^\"]*)\"").Groups[1].Value;
+            Assert.Contains("Société", Encoding.GetEncoding(declared).GetString(bytes));
             Assert.True(File.Exists(Path.Combine(Path.GetDirectoryName(target), "Org", "Op1", "note.txt")));
 
             Tracknplan other = Harness.NewForm();
