@@ -180,7 +180,8 @@ namespace tracknplan
 		        int nbNodes = this.countNode(this.treeView1);
 		        this.node2xml(this.treeView1.Nodes, 0, 0, nbNodes, out progress);
 		        // With no dot in the file name the whole path is kept as the base name, e.g.
-		        // "C:\\w.1\\plan" gives "plan.xml"; "C:\\w\\plan.zip" gives "plan.xml" and sets zipping.
+		        // "C:\\w.1\\plan" gives "plan.xml"; "C:\\w\\plan.zip" gives "plan.xml" and sets
+		        // zipping.
 		        int iPath = sPath.LastIndexOf('.');
 		        if ((iPath < 0) || iPath < sPath.LastIndexOfAny(new char[] { '\\', '/' })) {
 		            iPath = sPath.Length;
