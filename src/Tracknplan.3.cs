@@ -510,7 +510,8 @@ namespace tracknplan
 
 			TreeNode parent = node.Parent;
 			if (parent != null) {
-				aggregate (parent, aggregateRtfAll, aggregateRtfFirst, updateIcon);
+				// the ancestors take the all-levels flag as their own
+				aggregate (parent, aggregateRtfAll, aggregateRtfAll, updateIcon);
 			}
 
 			if (node.IsSelected) {
