@@ -146,14 +146,14 @@ namespace tracknplan
 				// files are overwritten.
 				Directory.CreateDirectory(to);
 				DirectoryInfo[] children = fromDir.GetDirectories();
-				FileInfo[] children2 = fromDir.GetFiles();
-				for(int j=0; j<children2.Length; j++){
+				FileInfo[] files = fromDir.GetFiles();
+				for(int j=0; j<files.Length; j++){
 					// A file that cannot be copied is reported and the others are still copied.
 					try{
-						children2[j].CopyTo(to+"\\"+children2[j].Name, true);
+						files[j].CopyTo(to+"\\"+files[j].Name, true);
 					}
 					catch(Exception ex){
-						MessageBox.Show(ex.Message+"\nThe file: \""+children2[j].FullName+"\" could not be copied.\n",
+						MessageBox.Show(ex.Message+"\nThe file: \""+files[j].FullName+"\" could not be copied.\n",
 							this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
 					}
 					fi++;
@@ -812,8 +812,8 @@ namespace tracknplan
 				// and it is then reopened with that encoding.
 				string inputFileContent = File.ReadAllText(inputXmlFilename);
 				//<?xml version="1.0" encoding="ISO-8859-1" standalone="no" ?>
-				Regex r0 = new Regex(@"\<\?xml\s+.*encoding\s*=\s*""(?<1>[^""]*)"".*\?\>", RegexOptions.IgnoreCase);
-				Match matched = r0.Match(inputFileContent);
+				Regex declaration = new Regex(@"\<\?xml\s+.*encoding\s*=\s*""(?<1>[^""]*)"".*\?\>", RegexOptions.IgnoreCase);
+				Match matched = declaration.Match(inputFileContent);
 				// ISO-8859-1 is used when the file has no declaration. If several captures exist,
 				// the last one wins.
 				string encoding = "ISO-8859-1";

@@ -31,7 +31,7 @@ public partial class Tracknplan : System.Windows.Forms.Form
             // This flag is held until the end of the block so that the programmatic SetDate and
             // updateMonthCalendar calls below are not treated as user edits.
             _dontChange = true;
-            bool domain = true;
+            bool exact = true;
             monthCalendar1.TitleBackColor = System.Drawing.SystemColors.GrayText;
             if (Properties.Settings.Default.hideUncheckedCalendars)
             {
@@ -62,140 +62,140 @@ public partial class Tracknplan : System.Windows.Forms.Form
             {
                 case 0:  // Programmation de l'opération
                     // WaitingStep
-                    monthCalendar1.SetDate(getDate4planning(_LimitStateWaiting, out domain, true).AddMonths(-1));
+                    monthCalendar1.SetDate(getDate4planning(_LimitStateWaiting, out exact, true).AddMonths(-1));
                     updateMonthCalendar(monthCalendar1, checkBoxMonthCalendar1, false, false);
                     label18.Text = "      " + _limitDates[currentIndex];
                     label18.ImageIndex = 12 + currentIndex;
-                    monthCalendar2.SetDate(getDate4planning(_LimitStateWaiting, out domain, true));
-                    updateMonthCalendar(monthCalendar2, checkBoxMonthCalendar2, true, domain);
+                    monthCalendar2.SetDate(getDate4planning(_LimitStateWaiting, out exact, true));
+                    updateMonthCalendar(monthCalendar2, checkBoxMonthCalendar2, true, exact);
                     label19.Text = "      " + _limitDates[_stateProjectNextIndex];
                     label19.ImageIndex = 12 + _stateProjectNextIndex;
-                    monthCalendar3.SetDate(getDate4planning(_LimitStateWritingSpec, out domain, true));
-                    updateMonthCalendar(monthCalendar3, checkBoxMonthCalendar3, true, domain);
+                    monthCalendar3.SetDate(getDate4planning(_LimitStateWritingSpec, out exact, true));
+                    updateMonthCalendar(monthCalendar3, checkBoxMonthCalendar3, true, exact);
                     break;
                 case 1:  // Rédactions des specs
                     // WritingSpec
                     label17.Text = "      " + _limitDates[_stateProjectPrevIndex];
                     label17.ImageIndex = 12 + _stateProjectPrevIndex;
-                    monthCalendar1.SetDate(getDate4planning(_LimitStateWaiting, out domain, true));
-                    updateMonthCalendar(monthCalendar1, checkBoxMonthCalendar1, true, domain);
+                    monthCalendar1.SetDate(getDate4planning(_LimitStateWaiting, out exact, true));
+                    updateMonthCalendar(monthCalendar1, checkBoxMonthCalendar1, true, exact);
                     label18.Text = "      " + _limitDates[currentIndex];
                     label18.ImageIndex = 12 + currentIndex;
-                    monthCalendar2.SetDate(getDate4planning(_LimitStateWritingSpec, out domain, true));
-                    updateMonthCalendar(monthCalendar2, checkBoxMonthCalendar2, true, domain);
+                    monthCalendar2.SetDate(getDate4planning(_LimitStateWritingSpec, out exact, true));
+                    updateMonthCalendar(monthCalendar2, checkBoxMonthCalendar2, true, exact);
                     label19.Text = "      " + _limitDates[_stateProjectNextIndex];
                     label19.ImageIndex = 12 + _stateProjectNextIndex;
-                    monthCalendar3.SetDate(getDate4planning(_LimitStateSpecComplete, out domain, true));
-                    updateMonthCalendar(monthCalendar3, checkBoxMonthCalendar3, true, domain);
+                    monthCalendar3.SetDate(getDate4planning(_LimitStateSpecComplete, out exact, true));
+                    updateMonthCalendar(monthCalendar3, checkBoxMonthCalendar3, true, exact);
                     break;
                 case 2:  // Spécifications complètes : Dater la fin de la rédaction des spécifications
                     // SpecComplete
                     label17.Text = "      " + _limitDates[_stateProjectPrevIndex];
                     label17.ImageIndex = 12 + _stateProjectPrevIndex;
-                    monthCalendar1.SetDate(getDate4planning(_LimitStateWritingSpec, out domain, true));
-                    updateMonthCalendar(monthCalendar1, checkBoxMonthCalendar1, true, domain);
+                    monthCalendar1.SetDate(getDate4planning(_LimitStateWritingSpec, out exact, true));
+                    updateMonthCalendar(monthCalendar1, checkBoxMonthCalendar1, true, exact);
                     label18.Text = "      " + _limitDates[currentIndex];
                     label18.ImageIndex = 12 + currentIndex;
-                    monthCalendar2.SetDate(getDate4planning(_LimitStateSpecComplete, out domain, true));
-                    updateMonthCalendar(monthCalendar2, checkBoxMonthCalendar2, true, domain);
+                    monthCalendar2.SetDate(getDate4planning(_LimitStateSpecComplete, out exact, true));
+                    updateMonthCalendar(monthCalendar2, checkBoxMonthCalendar2, true, exact);
                     label19.Text = "      " + _limitDates[_stateProjectNextIndex];
                     label19.ImageIndex = 12 + _stateProjectNextIndex;
-                    monthCalendar3.SetDate(getDate4planning(_LimitStateRequestForProposal, out domain, true));
-                    updateMonthCalendar(monthCalendar3, checkBoxMonthCalendar3, true, domain);
+                    monthCalendar3.SetDate(getDate4planning(_LimitStateRequestForProposal, out exact, true));
+                    updateMonthCalendar(monthCalendar3, checkBoxMonthCalendar3, true, exact);
                     break;
                 case 3: // Appel d'offre : Dater l'envoi du courrier à l'entreprise
                     // RequestForProposal
                     label17.Text = "      " + _limitDates[_stateProjectPrevIndex];
                     label17.ImageIndex = 12 + _stateProjectPrevIndex;
-                    monthCalendar1.SetDate(getDate4planning(_LimitStateSpecComplete, out domain, true));
-                    updateMonthCalendar(monthCalendar1, checkBoxMonthCalendar1, true, domain);
+                    monthCalendar1.SetDate(getDate4planning(_LimitStateSpecComplete, out exact, true));
+                    updateMonthCalendar(monthCalendar1, checkBoxMonthCalendar1, true, exact);
                     label18.Text = "      " + _limitDates[currentIndex];
                     label18.ImageIndex = 12 + currentIndex;
-                    monthCalendar2.SetDate(getDate4planning(_LimitStateRequestForProposal, out domain, true));
-                    updateMonthCalendar(monthCalendar2, checkBoxMonthCalendar2, true, domain);
+                    monthCalendar2.SetDate(getDate4planning(_LimitStateRequestForProposal, out exact, true));
+                    updateMonthCalendar(monthCalendar2, checkBoxMonthCalendar2, true, exact);
                     label19.Text = "      " + _limitDates[_stateProjectNextIndex];
                     label19.ImageIndex = 12 + _stateProjectNextIndex;
-                    monthCalendar3.SetDate(getDate4planning(_LimitStateAnalysingProposal, out domain, true));
-                    updateMonthCalendar(monthCalendar3, checkBoxMonthCalendar3, true, domain);
+                    monthCalendar3.SetDate(getDate4planning(_LimitStateAnalysingProposal, out exact, true));
+                    updateMonthCalendar(monthCalendar3, checkBoxMonthCalendar3, true, exact);
                     break;
                 case 4: // Choix du prestataire : Dater la date d'ouverture des plis
                     // AnalysingProposal
                     label17.Text = "      " + _limitDates[_stateProjectPrevIndex];
                     label17.ImageIndex = 12 + _stateProjectPrevIndex;
-                    monthCalendar1.SetDate(getDate4planning(_LimitStateRequestForProposal, out domain, true));
-                    updateMonthCalendar(monthCalendar1, checkBoxMonthCalendar1, true, domain);
+                    monthCalendar1.SetDate(getDate4planning(_LimitStateRequestForProposal, out exact, true));
+                    updateMonthCalendar(monthCalendar1, checkBoxMonthCalendar1, true, exact);
                     label18.Text = "      " + _limitDates[currentIndex];
                     label18.ImageIndex = 12 + currentIndex;
-                    monthCalendar2.SetDate(getDate4planning(_LimitStateAnalysingProposal, out domain, true));
-                    updateMonthCalendar(monthCalendar2, checkBoxMonthCalendar2, true, domain);
+                    monthCalendar2.SetDate(getDate4planning(_LimitStateAnalysingProposal, out exact, true));
+                    updateMonthCalendar(monthCalendar2, checkBoxMonthCalendar2, true, exact);
                     label19.Text = "      " + _limitDates[_stateProjectNextIndex];
                     label19.ImageIndex = 12 + _stateProjectNextIndex;
-                    monthCalendar3.SetDate(getDate4planning(_LimitStateNotified, out domain, true));
-                    updateMonthCalendar(monthCalendar3, checkBoxMonthCalendar3, true, domain);
+                    monthCalendar3.SetDate(getDate4planning(_LimitStateNotified, out exact, true));
+                    updateMonthCalendar(monthCalendar3, checkBoxMonthCalendar3, true, exact);
                     break;
                 case 5: // Temporisation : Dater la date prévisionnelle de début de travaux
                     // Notified
                     label17.Text = "      " + _limitDates[_stateProjectPrevIndex];
                     label17.ImageIndex = 12 + _stateProjectPrevIndex;
-                    monthCalendar1.SetDate(getDate4planning(_LimitStateAnalysingProposal, out domain, true));
-                    updateMonthCalendar(monthCalendar1, checkBoxMonthCalendar1, true, domain);
+                    monthCalendar1.SetDate(getDate4planning(_LimitStateAnalysingProposal, out exact, true));
+                    updateMonthCalendar(monthCalendar1, checkBoxMonthCalendar1, true, exact);
                     label18.Text = "      " + _limitDates[currentIndex];
                     label18.ImageIndex = 12 + currentIndex;
-                    monthCalendar2.SetDate(getDate4planning(_LimitStateNotified, out domain, true));
-                    updateMonthCalendar(monthCalendar2, checkBoxMonthCalendar2, true, domain);
+                    monthCalendar2.SetDate(getDate4planning(_LimitStateNotified, out exact, true));
+                    updateMonthCalendar(monthCalendar2, checkBoxMonthCalendar2, true, exact);
                     label19.Text = "      " + _limitDates[_stateProjectNextIndex];
                     label19.ImageIndex = 12 + _stateProjectNextIndex;
-                    monthCalendar3.SetDate(getDate4planning(_LimitStateExecution, out domain, true));
-                    updateMonthCalendar(monthCalendar3, checkBoxMonthCalendar3, true, domain);
+                    monthCalendar3.SetDate(getDate4planning(_LimitStateExecution, out exact, true));
+                    updateMonthCalendar(monthCalendar3, checkBoxMonthCalendar3, true, exact);
                     break;
                 case 6: // Réalisation des travaux : Dater l'achèvement des travaux
                     // Execution
                     label17.Text = "      " + _limitDates[_stateProjectPrevIndex];
                     label17.ImageIndex = 12 + _stateProjectPrevIndex;
-                    monthCalendar1.SetDate(getDate4planning(_LimitStateNotified, out domain, true));
-                    updateMonthCalendar(monthCalendar1, checkBoxMonthCalendar1, true, domain);
+                    monthCalendar1.SetDate(getDate4planning(_LimitStateNotified, out exact, true));
+                    updateMonthCalendar(monthCalendar1, checkBoxMonthCalendar1, true, exact);
                     label18.Text = "      " + _limitDates[currentIndex];
                     label18.ImageIndex = 12 + currentIndex;
-                    monthCalendar2.SetDate(getDate4planning(_LimitStateExecution, out domain, true));
-                    updateMonthCalendar(monthCalendar2, checkBoxMonthCalendar2, true, domain);
+                    monthCalendar2.SetDate(getDate4planning(_LimitStateExecution, out exact, true));
+                    updateMonthCalendar(monthCalendar2, checkBoxMonthCalendar2, true, exact);
                     // Execution skips OnHold (index 7) as its next step and points straight to
                     // Terminated (index 8). Without this override the next label would show the
                     // pause stage.
                     _stateProjectNextIndex = 8;
                     label19.Text = "      " + _limitDates[_stateProjectNextIndex];
                     label19.ImageIndex = 12 + _stateProjectNextIndex;
-                    monthCalendar3.SetDate(getDate4planning(_LimitStateTerminated, out domain, true));
-                    updateMonthCalendar(monthCalendar3, checkBoxMonthCalendar3, true, domain);
+                    monthCalendar3.SetDate(getDate4planning(_LimitStateTerminated, out exact, true));
+                    updateMonthCalendar(monthCalendar3, checkBoxMonthCalendar3, true, exact);
                     break;
                 case 7: // En pause !
                     // OnHold
                     label17.Text = "      " + _limitDates[_stateProjectPrevIndex];
                     label17.ImageIndex = 12 + _stateProjectPrevIndex;
-                    monthCalendar1.SetDate(getDate4planning(_LimitStateExecution, out domain, true));
-                    updateMonthCalendar(monthCalendar1, checkBoxMonthCalendar1, true, domain);
+                    monthCalendar1.SetDate(getDate4planning(_LimitStateExecution, out exact, true));
+                    updateMonthCalendar(monthCalendar1, checkBoxMonthCalendar1, true, exact);
                     label18.Text = "      " + _limitDates[currentIndex];
                     label18.ImageIndex = 12 + currentIndex;
-                    monthCalendar2.SetDate(getDate4planning(_LimitStateOnHold, out domain, true));
-                    updateMonthCalendar(monthCalendar2, checkBoxMonthCalendar2, true, domain);
+                    monthCalendar2.SetDate(getDate4planning(_LimitStateOnHold, out exact, true));
+                    updateMonthCalendar(monthCalendar2, checkBoxMonthCalendar2, true, exact);
                     label19.Text = "      " + _limitDates[_stateProjectNextIndex];
                     label19.ImageIndex = 12 + _stateProjectNextIndex;
-                    monthCalendar3.SetDate(getDate4planning(_LimitStateTerminated, out domain, true));
-                    updateMonthCalendar(monthCalendar3, checkBoxMonthCalendar3, true, domain);
+                    monthCalendar3.SetDate(getDate4planning(_LimitStateTerminated, out exact, true));
+                    updateMonthCalendar(monthCalendar3, checkBoxMonthCalendar3, true, exact);
                     break;
                 case 8: // Terminé : Dater le jour de la réception des travaux
                     // Terminated
                     _stateProjectPrevIndex = 6;
                     label17.Text = "      " + _limitDates[_stateProjectPrevIndex];
                     label17.ImageIndex = 12 + _stateProjectPrevIndex;
-                    monthCalendar1.SetDate(getDate4planning(_LimitStateExecution, out domain, true));
-                    updateMonthCalendar(monthCalendar1, checkBoxMonthCalendar1, true, domain);
+                    monthCalendar1.SetDate(getDate4planning(_LimitStateExecution, out exact, true));
+                    updateMonthCalendar(monthCalendar1, checkBoxMonthCalendar1, true, exact);
                     label18.Text = "      " + _limitDates[currentIndex];
                     label18.ImageIndex = 12 + currentIndex;
-                    monthCalendar2.SetDate(getDate4planning(_LimitStateTerminated, out domain, true));
-                    updateMonthCalendar(monthCalendar2, checkBoxMonthCalendar2, true, domain);
+                    monthCalendar2.SetDate(getDate4planning(_LimitStateTerminated, out exact, true));
+                    updateMonthCalendar(monthCalendar2, checkBoxMonthCalendar2, true, exact);
                     // The last stage has no next limit. The right calendar shows one month after
                     // the Terminated limit and is left unchecked and inactive.
-                    monthCalendar3.SetDate(getDate4planning(_LimitStateTerminated, out domain, true).AddMonths(1));
+                    monthCalendar3.SetDate(getDate4planning(_LimitStateTerminated, out exact, true).AddMonths(1));
                     updateMonthCalendar(monthCalendar3, checkBoxMonthCalendar3, false, false);
                     break;
                 case 9: // Information

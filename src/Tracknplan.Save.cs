@@ -56,24 +56,24 @@ namespace tracknplan
 							// A node text holding "--" carries, after the marker, the domain value
 							// of a mirror attribute; the suffix is cut only when it matches a key
 							// attribute's normalized value.
-							int equalifi = storedXml.IndexOf ("--");
-							if (equalifi >= 0) {
+							int markerIndex = storedXml.IndexOf ("--");
+							if (markerIndex >= 0) {
 								// Reads node.Text rather than storedXml, so the suffix is taken
 								// from the full text even though storedXml may already be trimmed.
-								string name = node.Text.Substring (equalifi + 2);
+								string name = node.Text.Substring (markerIndex + 2);
 								foreach (string attribute in nodeInfo._attributes.Keys) {
-									bool breakk = false;
+									bool suffixCut = false;
 									foreach (string key in _keyAttributes)
 										if (attribute.Equals (key))
 											if (name.Equals (normalize ("" + nodeInfo._attributes [attribute]))) {
 												// what is after "--" is the original value for the domain
 												// that was the name of the mirror attribute,
 												// this extra info has to be removed
-												storedXml = storedXml.Substring (0, equalifi);
-												breakk = true;
+												storedXml = storedXml.Substring (0, markerIndex);
+												suffixCut = true;
 												break;
 											}
-									if (breakk)
+									if (suffixCut)
 										break;
 								}
 							}
@@ -594,7 +594,7 @@ namespace tracknplan
 		/// Merges "nsource" Tag.priorities into "nout" Tag.priorities.<br />
 		/// </summary>
 
-		public void aggregatepriorities (TreeNode nsource, string priority, TreeNode nout)
+		public void aggregatePriorities (TreeNode nsource, string priority, TreeNode nout)
 		{
 			if (nout == null)
 				return;

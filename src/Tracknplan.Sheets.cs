@@ -192,21 +192,21 @@ namespace tracknplan
 
                                     
                                     string subnodeLimit = "" + subnodeInfo._attributes[_Limit];
-                                    DateTime subnodeLimit2 = getDateFromStr(subnodeInfo, _Limit);
-                                    if (!subnodeLimit2.Equals(_dateNull))
+                                    DateTime subnodeLimitDate = getDateFromStr(subnodeInfo, _Limit);
+                                    if (!subnodeLimitDate.Equals(_dateNull))
                                     {
-                                        subnodeLimit = subnodeLimit2.ToLongDateString();
+                                        subnodeLimit = subnodeLimitDate.ToLongDateString();
                                         // The first real date seeds the minimum, so that a null
                                         // date never counts as the earliest.
                                         if (limit.Equals(_dateNull))
                                         {
-                                            limit = subnodeLimit2;
+                                            limit = subnodeLimitDate;
                                         }
                                         // The parent's deadline is the earliest deadline among its
                                         // children.
-                                        if (subnodeLimit2 < limit)
+                                        if (subnodeLimitDate < limit)
                                         {
-                                            limit = subnodeLimit2;
+                                            limit = subnodeLimitDate;
                                         }
                                     }
                                     else
@@ -216,19 +216,19 @@ namespace tracknplan
 
                                     
                                     string subnodeNextSt = "" + subnodeInfo._attributes[_NextStep];
-                                    DateTime subnodeNextSt2 = getDateFromStr(subnodeInfo, _NextStep);
-                                    if (!subnodeNextSt2.Equals(_dateNull))
+                                    DateTime subnodeNextStDate = getDateFromStr(subnodeInfo, _NextStep);
+                                    if (!subnodeNextStDate.Equals(_dateNull))
                                     {
-                                        subnodeNextSt = subnodeNextSt2.ToLongDateString();
+                                        subnodeNextSt = subnodeNextStDate.ToLongDateString();
                                         if (step.Equals(_dateNull))
                                         {
-                                            step = subnodeNextSt2;
+                                            step = subnodeNextStDate;
                                         }
                                         // The parent's next step is the earliest next step among
                                         // its children.
-                                        if (subnodeNextSt2 < step)
+                                        if (subnodeNextStDate < step)
                                         {
-                                            step = subnodeNextSt2;
+                                            step = subnodeNextStDate;
                                         }
                                     }
                                     else
@@ -240,7 +240,7 @@ namespace tracknplan
                                     // aggregate priorities
                                     //
                                     string subnodePriority = "" + subnodeInfo._attributes[_Priority];
-                                    aggregatepriorities(subnode, subnodePriority, node);
+                                    aggregatePriorities(subnode, subnodePriority, node);
                                     priorityIdx = Math.Max(
                                         priorityIdx,
                                         comboBoxPriority.Items.IndexOf(
@@ -319,7 +319,7 @@ namespace tracknplan
                                         {
                                             Console.WriteLine("---> Starting RTF generation for node: \"" + subnode.Text + "\"...");
                                         }
-                                        string tEncoding = getRtfFilename(subnode);
+                                        string rtfFilename = getRtfFilename(subnode);
                                         // Children that are not themselves parents of type-1 items
                                         // get a generated header. For the others, only their own
                                         // sheet file is merged, which is read from the temporary
@@ -335,7 +335,7 @@ namespace tracknplan
                                         }
                                         else
                                         {
-                                            tEncoding = getRtfFilename(subnode, tmpDirReport);
+                                            rtfFilename = getRtfFilename(subnode, tmpDirReport);
                                         }
 
                                         
@@ -347,14 +347,14 @@ namespace tracknplan
                                         // When a sheet file exists and holds visible text, its
                                         // content is used as is, in place of the plain XML value.
                                         bool tmpFileExists = (
-                                            (tEncoding != null) && (new FileInfo(tEncoding).Exists));
+                                            (rtfFilename != null) && (new FileInfo(rtfFilename).Exists));
                                         if (tmpFileExists)
                                         {
                                             // A sheet held by another program or not in RTF is
                                             // read as empty, so the stored text stands in for it.
                                             try
                                             {
-                                                tmpRTF.LoadFile(tEncoding);
+                                                tmpRTF.LoadFile(rtfFilename);
                                             }
                                             catch (IOException e)
                                             {

@@ -531,10 +531,10 @@ namespace tracknplan
 		    return generateRtfProject(node, 0, out i2, node.GetNodeCount(true));
 		}
 		public string generateRtfProject(TreeNode node, int i1, out int i2, int max){
-		    string vis = "";
+		    string rtf = "";
 		    if(node.Nodes != null && node.Nodes.Count > 0){
 		        foreach (TreeNode childNode in node.Nodes) {
-		            vis += this.generateRtfProject(childNode, i1+1, out i1, max);
+		            rtf += this.generateRtfProject(childNode, i1+1, out i1, max);
 		            // Progress as a share of all descendants, e.g. 25 of 200 nodes reports 12.
 		            this.reportProgress((int)((float)100f*((float)i1 / (float)max)));
 		        }
@@ -542,8 +542,8 @@ namespace tracknplan
 		    i2 = i1;
 		    // The per-child results are discarded; only the text for this node is returned, while
 		    // the loop still drives progress.
-		    vis = this.update(node, true, true, 0, false, true);
-		    return vis;
+		    rtf = this.update(node, true, true, 0, false, true);
+		    return rtf;
 		}
 		public void setDatePlanning(MonthCalendar mc){
 		    string dateSaved = null;
