@@ -777,12 +777,11 @@ namespace tracknplan
 				// This is the folder of the chosen file, without its trailing separator.
 				string defaultSaveDir = inputFilename.Substring(0, indexLastSlash-1);
 				if(extension!=null && extension.ToLower().Equals("zip")){
-					string localInputFilename = openFileDialogZipXml.FileName;
 					if(_debug>=2)
-						System.Console.WriteLine("-> Unzipping file: \""+localInputFilename+"\"...");
+						System.Console.WriteLine("-> Unzipping file: \""+inputFilename+"\"...");
 					unzip(openFileDialogZipXml.OpenFile(), saveDir);
 					if(_debug>=2)
-						System.Console.WriteLine("-> Unzip of file: \""+localInputFilename+"\" finished.");
+						System.Console.WriteLine("-> Unzip of file: \""+inputFilename+"\" finished.");
 					// The plan XML is expected to carry the zip's base name inside saveDir; for
 					// example, C:\p\plan.zip gives saveDir\plan.xml. Otherwise the first .xml file
 					// in saveDir is used.

@@ -325,7 +325,7 @@ public partial class Tracknplan : System.Windows.Forms.Form
         {
             // Only a transition from Checked to Unchecked removes the project. Checking an item
             // adds nothing here.
-            if (CheckState.Checked == e.CurrentValue && (int)e.NewValue == (int)CheckState.Unchecked)
+            if (CheckState.Checked == e.CurrentValue && e.NewValue == CheckState.Unchecked)
             {
                 string project =
                  "" + checkedListBoxProject.Items[e.Index];
@@ -392,8 +392,7 @@ public partial class Tracknplan : System.Windows.Forms.Form
                 }
                 reportProgress(Properties.Settings.Default.StatusSaveRtfStart);
                 reportProgress(0);
-                bool withWorker = true;
-                if (withWorker && !_disableThreads)
+                if (!_disableThreads)
                 {
                     // Cross-thread checks are turned off for the duration of the worker, as for the
                     // other workers. They are turned back on in RunWorkerCompleted.
@@ -534,8 +533,7 @@ public partial class Tracknplan : System.Windows.Forms.Form
                 }
                 reportProgress(Properties.Settings.Default.StatusExportCSVStart);
                 reportProgress(0);
-                bool withWorker = true;
-                if (withWorker && !_disableThreads)
+                if (!_disableThreads)
                 {
                     CheckForIllegalCrossThreadCalls = false;
                     backgroundWorkerExportCSV.RunWorkerAsync(filePath);
@@ -564,11 +562,10 @@ public partial class Tracknplan : System.Windows.Forms.Form
                 }
                 reportProgress(Properties.Settings.Default.StatusImportCSVStart);
                 reportProgress(0);
-                bool withWorker = true;
                 // Tree redraws are suspended during the import. The matching EndUpdate is expected
                 // when the import completes.
                 treeView1.BeginUpdate();
-                if (withWorker && !_disableThreads)
+                if (!_disableThreads)
                 {
                     CheckForIllegalCrossThreadCalls = false;
                     backgroundWorkerImportCSV.RunWorkerAsync(openFileDialogImportCSV.FileName);
@@ -629,19 +626,18 @@ public partial class Tracknplan : System.Windows.Forms.Form
                     string project = projectKey.Replace(Properties.Settings.Default.CSVSeparator, Properties.Settings.Default.ReplaceCSVSeparatorWith);
                     // Progress is 100 * j / count, for example 3 of 12 projects gives 25. The loop
                     // does not run when the list is empty, so the division by zero never happens.
-                    projectProgressValue = 100*(float)(++j)/(float)limit;
+                    projectProgressValue = 100f * ++j / limit;
                     reportProgress((int)projectProgressValue);
                     AdditionalInfo ai = (AdditionalInfo)_eltsListedInProject[projectKey];
                     if (ai != null)
                     {
-                        string datetime = "";
                         // Date attributes are stored as DateTime tick counts and written as short
                         // dates in the current culture. An empty attribute gives an empty cell.
                         sw.WriteLine("" + project + sep
                             + ai._attributes[_State] + sep
                             + ai._attributes[_Priority] + sep
-                            + (@"".Equals("" + ai._attributes[_Limit]) ? @"" : new DateTime(long.Parse(datetime = "" + ai._attributes[_Limit])).ToShortDateString()) + sep
-                            + (@"".Equals("" + ai._attributes[_NextStep]) ? @"" : new DateTime(long.Parse(datetime = "" + ai._attributes[_NextStep])).ToShortDateString()) + sep
+                            + (@"".Equals("" + ai._attributes[_Limit]) ? @"" : new DateTime(long.Parse("" + ai._attributes[_Limit])).ToShortDateString()) + sep
+                            + (@"".Equals("" + ai._attributes[_NextStep]) ? @"" : new DateTime(long.Parse("" + ai._attributes[_NextStep])).ToShortDateString()) + sep
                             + ai._attributes[_Responsible] + sep
                             + ai._attributes[_CreditCode] + sep
                             + ai._attributes[_Amount] + sep
@@ -651,15 +647,15 @@ public partial class Tracknplan : System.Windows.Forms.Form
                             + ai._attributes[_MarketCurrent] + sep
                             + ai._attributes[_MarketMini] + sep
                             + ai._attributes[_MarketMaxi] + sep
-                            + (@"".Equals("" + ai._attributes[_LimitStateWaiting]) ? @"" : new DateTime(long.Parse(datetime = "" + ai._attributes[_LimitStateWaiting])).ToShortDateString()) + sep
-                            + (@"".Equals("" + ai._attributes[_LimitStateWritingSpec]) ? @"" : new DateTime(long.Parse(datetime = "" + ai._attributes[_LimitStateWritingSpec])).ToShortDateString()) + sep
-                            + (@"".Equals("" + ai._attributes[_LimitStateSpecComplete]) ? @"" : new DateTime(long.Parse(datetime = "" + ai._attributes[_LimitStateSpecComplete])).ToShortDateString()) + sep
-                            + (@"".Equals("" + ai._attributes[_LimitStateRequestForProposal]) ? @"" : new DateTime(long.Parse(datetime = "" + ai._attributes[_LimitStateRequestForProposal])).ToShortDateString()) + sep
-                            + (@"".Equals("" + ai._attributes[_LimitStateAnalysingProposal]) ? @"" : new DateTime(long.Parse(datetime = "" + ai._attributes[_LimitStateAnalysingProposal])).ToShortDateString()) + sep
-                            + (@"".Equals("" + ai._attributes[_LimitStateNotified]) ? @"" : new DateTime(long.Parse(datetime = "" + ai._attributes[_LimitStateNotified])).ToShortDateString()) + sep
-                            + (@"".Equals("" + ai._attributes[_LimitStateExecution]) ? @"" : new DateTime(long.Parse(datetime = "" + ai._attributes[_LimitStateExecution])).ToShortDateString()) + sep
-                            + (@"".Equals("" + ai._attributes[_LimitStateOnHold]) ? @"" : new DateTime(long.Parse(datetime = "" + ai._attributes[_LimitStateOnHold])).ToShortDateString()) + sep
-                            + (@"".Equals("" + ai._attributes[_LimitStateTerminated]) ? @"" : new DateTime(long.Parse(datetime = "" + ai._attributes[_LimitStateTerminated])).ToShortDateString()) + sep
+                            + (@"".Equals("" + ai._attributes[_LimitStateWaiting]) ? @"" : new DateTime(long.Parse("" + ai._attributes[_LimitStateWaiting])).ToShortDateString()) + sep
+                            + (@"".Equals("" + ai._attributes[_LimitStateWritingSpec]) ? @"" : new DateTime(long.Parse("" + ai._attributes[_LimitStateWritingSpec])).ToShortDateString()) + sep
+                            + (@"".Equals("" + ai._attributes[_LimitStateSpecComplete]) ? @"" : new DateTime(long.Parse("" + ai._attributes[_LimitStateSpecComplete])).ToShortDateString()) + sep
+                            + (@"".Equals("" + ai._attributes[_LimitStateRequestForProposal]) ? @"" : new DateTime(long.Parse("" + ai._attributes[_LimitStateRequestForProposal])).ToShortDateString()) + sep
+                            + (@"".Equals("" + ai._attributes[_LimitStateAnalysingProposal]) ? @"" : new DateTime(long.Parse("" + ai._attributes[_LimitStateAnalysingProposal])).ToShortDateString()) + sep
+                            + (@"".Equals("" + ai._attributes[_LimitStateNotified]) ? @"" : new DateTime(long.Parse("" + ai._attributes[_LimitStateNotified])).ToShortDateString()) + sep
+                            + (@"".Equals("" + ai._attributes[_LimitStateExecution]) ? @"" : new DateTime(long.Parse("" + ai._attributes[_LimitStateExecution])).ToShortDateString()) + sep
+                            + (@"".Equals("" + ai._attributes[_LimitStateOnHold]) ? @"" : new DateTime(long.Parse("" + ai._attributes[_LimitStateOnHold])).ToShortDateString()) + sep
+                            + (@"".Equals("" + ai._attributes[_LimitStateTerminated]) ? @"" : new DateTime(long.Parse("" + ai._attributes[_LimitStateTerminated])).ToShortDateString()) + sep
                             + ai._attributes[_Type] + sep
                             + ((bool)Invoke(new Func<bool>(delegate { return checkedListBoxProject.GetItemChecked(checkedListBoxProject.Items.IndexOf(projectKey)); }))
                                 ? Properties.Settings.Default.Yes

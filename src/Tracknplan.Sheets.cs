@@ -125,69 +125,63 @@ namespace tracknplan
                                     // Spaces are stripped so that grouped figures such as "1 000"
                                     // still parse. Double.Parse uses the current culture, so the
                                     // decimal separator follows the user's locale.
-                                    subnodeStrMax = subnodeStrMax.Replace(" ", "");  // rubyRemoveSpaceForDouble
+                                    subnodeStrMax = subnodeStrMax.Replace(" ", "");
                                     if ((subnodeStrMax == null) || (subnodeStrMax.Equals("")))
                                     {
                                         subnodeStrMax = "0";
                                     }
 
-                                    string subnodeMax = subnodeStrMax;
                                     // If a later field of this child fails to parse, the sums
                                     // added before it stay in the totals. The catch below only
                                     // skips the rest of this child.
                                     max += Double.Parse(subnodeStrMax);
 
                                     string subnodeStrEngaged = "" + subnodeInfo._attributes[_Engaged];
-                                    subnodeStrEngaged = subnodeStrEngaged.Replace(" ", "");  // rubyRemoveSpaceForDouble
+                                    subnodeStrEngaged = subnodeStrEngaged.Replace(" ", "");
                                     if ((subnodeStrEngaged == null) || (subnodeStrEngaged.Equals("")))
                                     {
                                         subnodeStrEngaged = "0";
                                     }
                                     
-                                    string subnodeEngaged = subnodeStrEngaged;
                                     engaged += Double.Parse(subnodeStrEngaged);
 
                                     
                                     string subnodeStrAmount = "" + subnodeInfo._attributes[_Amount];
-                                    subnodeStrAmount = subnodeStrAmount.Replace(" ", "");  // rubyRemoveSpaceForDouble
+                                    subnodeStrAmount = subnodeStrAmount.Replace(" ", "");
                                     if ((subnodeStrAmount == null) || (subnodeStrAmount.Equals("")))
                                     {
                                         subnodeStrAmount = "0";
                                     }
                                     
-                                    string subnodeAmount = subnodeStrAmount;
                                     amount += Double.Parse(subnodeStrAmount);
 
                                     
                                     string subnodeStrMCurrent = "" + subnodeInfo._attributes[_MarketCurrent];
-                                    subnodeStrMCurrent = subnodeStrMCurrent.Replace(" ", "");  // rubyRemoveSpaceForDouble
+                                    subnodeStrMCurrent = subnodeStrMCurrent.Replace(" ", "");
                                     if ((subnodeStrMCurrent == null) || (subnodeStrMCurrent.Equals("")))
                                     {
                                         subnodeStrMCurrent = "0";
                                     }
                                     
-                                    string subnodeMarketCurrent = subnodeStrMCurrent;
                                     mCurrent += Double.Parse(subnodeStrMCurrent);
 
                                     string subnodeStrMMini = "" + subnodeInfo._attributes[_MarketMini];
-                                    subnodeStrMMini = subnodeStrMMini.Replace(" ", "");  // rubyRemoveSpaceForDouble
+                                    subnodeStrMMini = subnodeStrMMini.Replace(" ", "");
                                     if ((subnodeStrMMini == null) || (subnodeStrMMini.Equals("")))
                                     {
                                         subnodeStrMMini = "0";
                                     }
                                     
-                                    string subnodeMarketMini = subnodeStrMMini;
                                     mMini += Double.Parse(subnodeStrMMini);
 
                                     
                                     string subnodeStrMMaxi = "" + subnodeInfo._attributes[_MarketMaxi];
-                                    subnodeStrMMaxi = subnodeStrMMaxi.Replace(" ", "");  // rubyRemoveSpaceForDouble
+                                    subnodeStrMMaxi = subnodeStrMMaxi.Replace(" ", "");
                                     if ((subnodeStrMMaxi == null) || (subnodeStrMMaxi.Equals("")))
                                     {
                                         subnodeStrMMaxi = "0";
                                     }
                                     
-                                    string subnodeMarketMaxi = subnodeStrMMaxi;
                                     mMaxi += Double.Parse(subnodeStrMMaxi);
 
                                     
@@ -264,8 +258,7 @@ namespace tracknplan
                                         }
                                         else
                                         {
-                                            string subnodeCC = "" + subnodeInfo._attributes[_CreditCode];
-                                            if (!subnodeCC.Equals(""))
+                                            if (!subnodeCreditCode.Equals(""))
                                             {
                                                 // This builds the longest common prefix of the
                                                 // running code and this child's code. For example,
@@ -279,8 +272,8 @@ namespace tracknplan
                                                 {
                                                     tmpIdx++;
                                                 }
-                                                while (tmpIdx <= subnodeCC.Length &&
-                                                    creditCode.IndexOf(subnodeCC.Substring(0, tmpIdx)) == 0);
+                                                while (tmpIdx <= subnodeCreditCode.Length &&
+                                                    creditCode.IndexOf(subnodeCreditCode.Substring(0, tmpIdx)) == 0);
                                                 tmpIdx = tmpIdx - 1;
                                                 if (tmpIdx > 0)
                                                 {
@@ -331,7 +324,7 @@ namespace tracknplan
                                             // returns its 1-based number among the type-1
                                             // siblings.
                                             int tmpIdx = searchIndex(node, nodeId);   // This gives a good approximation
-                                            rtfSubnodes += rtfGenerate(subnode, tmpIdx, subnodeName, subnodeState, subnodePriority, subnodeLimit, subnodeNextSt, subnodeResp, subnodeCreditCode, subnodeAmount, subnodeEngaged, subnodeMax, subnodeJuridicStruc, subnodeMarketCurrent, subnodeMarketMini, subnodeMarketMaxi, levelOffset, report);
+                                            rtfSubnodes += rtfGenerate(subnode, tmpIdx, subnodeName, subnodeState, subnodePriority, subnodeLimit, subnodeNextSt, subnodeResp, subnodeCreditCode, subnodeStrAmount, subnodeStrEngaged, subnodeStrMax, subnodeJuridicStruc, subnodeStrMCurrent, subnodeStrMMini, subnodeStrMMaxi, levelOffset, report);
                                         }
                                         else
                                         {
@@ -927,13 +920,12 @@ namespace tracknplan
             String marketMini = "" + a._attributes[_MarketMini];
             String marketMaxi = "" + a._attributes[_MarketMaxi];
             
-            String rtf = rtfGenerate(n, idx,
+            return rtfGenerate(n, idx,
                 nodeName,
                 nodeState, nodePriority, limit, step,
                 responsible, creditCode, amount, engaged, max,
                 juridicStruc, marketCurrent, marketMini, marketMaxi,
                 levelOffset, report);
-            return rtf;
         }
     }
 }

@@ -536,7 +536,7 @@ namespace tracknplan
 		        foreach (TreeNode childNode in node.Nodes) {
 		            rtf += this.generateRtfProject(childNode, i1+1, out i1, max);
 		            // Progress as a share of all descendants, e.g. 25 of 200 nodes reports 12.
-		            this.reportProgress((int)((float)100f*((float)i1 / (float)max)));
+		            this.reportProgress((int)(100f * ((float)i1 / max)));
 		        }
 		    }
 		    i2 = i1;

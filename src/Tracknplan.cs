@@ -567,7 +567,7 @@ namespace tracknplan
 			{
 				// Attachments go into the folder that mirrors the selected operation's position in
 				// the tree.
-				DirectoryInfo dirInfo = createDir(_selectedOp as TreeNode);
+				DirectoryInfo dirInfo = createDir(_selectedOp);
 				
 				if (dirInfo == null)
 				{
@@ -1038,7 +1038,7 @@ namespace tracknplan
 					// _zipCompressFactor, an assumed expansion ratio. For example, a 1 000 000
 					// byte archive with factor 2.0 reaches 50% after 1 000 000 uncompressed bytes.
 					// The value can pass 100 when the real ratio is higher.
-					float pv = (100f * ((float) progression /
+					float pv = (100f * (progression /
 					                   (_zipCompressFactor * length)));
 					reportProgress((int) pv);
 				}

@@ -535,7 +535,7 @@ public TracknplanParser(antlr.ParserSharedInputState state) : base(state, 2)
 			                }
 			                // A later VALUE for the same node overwrites the one stored before
 			                // under _TracknplanXMLValue.
-			                ai._attributes[tracknplan.Tracknplan._TracknplanXMLValue] = (string) text;
+			                ai._attributes[tracknplan.Tracknplan._TracknplanXMLValue] = text;
 			              }
 			            }
 			            }
