@@ -11,10 +11,10 @@ namespace tracknplan
 {
     public partial class Tracknplan : Form
     {
+        private static bool _unix = Environment.OSVersion.Platform == PlatformID.Unix;
         /// <summary>
         /// The program that opens a file, a folder or a link with the desktop's choice.
         /// </summary>
-        private static bool _unix = Environment.OSVersion.Platform == PlatformID.Unix;
         private static string _opener = _unix ? "xdg-open" : "explorer";
 
         private static string[] _stateImageKeys = {
